@@ -1,0 +1,15 @@
+using System;
+
+namespace Rallerel.Herkules.SharedInterfaces {
+    /// <summary>
+    /// Data has no setter, so the value given at construction is kept.
+    /// </summary>
+    public class DataEventArgs<T> : EventArgs {
+        private T _data;
+        public DataEventArgs(T data)
+        {
+            _data = data;
+        }
+        public T Data { get { return _data; } }
+    }
+}

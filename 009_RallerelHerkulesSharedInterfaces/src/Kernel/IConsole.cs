@@ -1,0 +1,14 @@
+using System;
+
+namespace Rallerel.Herkules.SharedInterfaces.Kernel
+{
+    /// <summary>
+    /// Runs commands and reports each one through OnExecuteCommand.
+    /// </summary>
+    public interface IConsole
+    {
+        event EventHandler<CommandEventArgs> OnExecuteCommand;
+
+        void RunCommand(Command command);
+    }
+}
