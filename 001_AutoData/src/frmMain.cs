@@ -382,7 +382,9 @@ select @sSql
 --PRINT sSql";
             }
             // Any iType other than 0, 1 or 2 returns an empty string.
-            return strSql;
+            // substring(...,8,...) skips the 7-character "\r\n    ," prefix, so the drafts get CRLF
+            // line ends whatever the line ends of this file are.
+            return strSql.Replace("\r\n", "\n").Replace("\n", "\r\n");
 
         }
 
@@ -799,39 +801,39 @@ select @sSql
                 double dRate;
                 // Type names are compared against the lower-cased names of Common.DBFieldType
                 // members, so the comparison is case-sensitive.
-                if (_DBField[i, 1] == Common.DBFieldType.NUMID.ToString().ToLower())//变成小写
+                if (_DBField[i, 1] == Common.DBFieldType.Int.ToString().ToLower())//变成小写
                 {
                     iIndex = rm.Next(1, Int32.MaxValue);
                     objColValue = iIndex.ToString();
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.SMALLID.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.SmallInt.ToString().ToLower())
                 {
                     // Random.Next excludes its upper bound, so this yields 1 to 32766.
                     iIndex = rm.Next(1, 32767);
                     objColValue = iIndex.ToString();
 
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.TINYID.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.TinyInt.ToString().ToLower())
                 {
                     // Yields 1 to 254.
                     iIndex = rm.Next(1, 255);
                     objColValue = iIndex.ToString();
 
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.BIGID.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.BigInt.ToString().ToLower())
                 {
                     iIndex = rm.Next(1, Int32.MaxValue);
                     objColValue = iIndex.ToString();
 
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.BITVALUE.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.Bit.ToString().ToLower())
                 {
                     // Yields 0 or 1.
                     iIndex = rm.Next(0, 2);
                     objColValue = iIndex.ToString();
 
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.DATETEXT_SMALL.ToString().ToLower() || _DBField[i, 1] == Common.DBFieldType.DATETEXT.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.Varchar.ToString().ToLower() || _DBField[i, 1] == Common.DBFieldType.NVarchar.ToString().ToLower())
                 {
                     // Only field names containing lower-case "date" get a date value here, and all
                     // other fields get random text.
@@ -846,7 +848,7 @@ select @sSql
                         objColValue = GetVarcharData(rm, Convert.ToInt32(_DBField[i, 6]));
                     }
                 }
-                else if (_DBField[i, 1] == Common.DBFieldType.DECIMALVALUE.ToString().ToLower() || _DBField[i, 1] == Common.DBFieldType.NUMVALUE.ToString().ToLower())
+                else if (_DBField[i, 1] == Common.DBFieldType.Decimal.ToString().ToLower() || _DBField[i, 1] == Common.DBFieldType.Numeric.ToString().ToLower())
                 {
                     // Value ranges from 0.0 up to, but not including, 2000.0, for example 1234 +
                     // 0.56 gives "1234.56".
