@@ -176,7 +176,7 @@ namespace SqlServerStandIn
             string first = cur[0].K == T.Word ? cur[0].S : "";
             Tok prev = cur[cur.Count - 1];
             string p = prev.K == T.Word ? prev.S : "";
-            if (p == "on") return false;
+            if (p == "on" && (t.S == "delete" || t.S == "update" || t.S == "set")) return false;
             switch (t.S)
             {
                 case "select":
