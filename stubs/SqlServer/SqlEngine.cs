@@ -212,7 +212,7 @@ namespace SqlServerStandIn
                     {
                         if (tranCount > 0) throw new SqlError(574, "USE statement is not allowed inside a transaction here.");
                         string old = Database;
-                        Open(s[1].S);
+                        Open(s[1].O);
                         TdsSession.EnvChange(w, 1, Database, old);
                         return;
                     }
@@ -229,7 +229,7 @@ namespace SqlServerStandIn
                 case "create":
                     if (second == "database")
                     {
-                        if (!Databases.Create(s[2].S)) throw new SqlError(1801, "Database '" + s[2].S + "' already exists. Choose a different database name.");
+                        if (!Databases.Create(s[2].O)) throw new SqlError(1801, "Database '" + s[2].O + "' already exists. Choose a different database name.");
                         Done(0, 0, false);
                         return;
                     }
@@ -276,12 +276,13 @@ namespace SqlServerStandIn
                     if (rowCount > 0 || head == "insert" || head == "update" || head == "delete") Done(head == "insert" ? 0xC3 : head == "update" ? 0xC5 : head == "delete" ? 0xC4 : 0, rowCount, true);
                     return;
                 }
-                List<string> hints = isSelect ? SqlText.Hints(s) : null;
+                List<string[]> hints = isSelect ? SqlText.Hints(s) : null;
+                if (hints != null && hints.Count != r.FieldCount) hints = null;
                 var cols = new List<Column>();
                 for (int i = 0; i < r.FieldCount; i++)
                 {
-                    string decl = hints != null && i < hints.Count && hints[i] != null ? hints[i] : r.GetDataTypeName(i);
-                    cols.Add(Column.FromDecl(r.GetName(i), decl));
+                    string decl = hints != null && hints[i][0] != null ? hints[i][0] : r.GetDataTypeName(i);
+                    cols.Add(Column.FromDecl(hints != null && hints[i][1] != null ? "" : r.GetName(i), decl));
                 }
                 var rows = new List<object[]>();
                 while (!fmtOnly && r.Read())
@@ -465,7 +466,7 @@ namespace SqlServerStandIn
             int lp = s.FindIndex(x => x.K == T.LP);
             if (lp < 0) { Statement(s, vars, "create"); return; }
             int rp = SqlText.Close(s, lp);
-            string table = s[lp - 1].S;
+            string table = s[lp - 1].O;
             var defs = new List<string>();
             var identities = new List<string[]>();
             foreach (int[] a in SqlText.Args(s, lp + 1, rp))
@@ -496,10 +497,10 @@ namespace SqlServerStandIn
                     type += " identity(" + seed + "," + incr + ")";
                     rest.RemoveRange(id, end - id);
                     for (int q = 0; q + 1 < rest.Count; q++) if (rest[q].Is("not") && rest[q + 1].Is("null")) { rest.RemoveRange(q, 2); break; }
-                    identities.Add(new[] { d[0].S, seed, incr });
+                    identities.Add(new[] { d[0].O, seed, incr });
                 }
                 string nocase = Column.FromDecl("", type).Kind == Kind.String || type.StartsWith("uniqueidentifier") ? " COLLATE NOCASE" : "";
-                defs.Add(SqlText.QuoteId(d[0].S) + " " + type + nocase + new Translator(rest, vars, this).All());
+                defs.Add(SqlText.QuoteId(d[0].O) + " " + type + nocase + new Translator(rest, vars, this).All());
             }
             bool temp = table.StartsWith("#");
             Exec("CREATE " + (temp ? "TEMP " : "") + "TABLE " + SqlText.QuoteId(table) + " (" + string.Join(", ", defs) + ")");
@@ -550,8 +551,8 @@ namespace SqlServerStandIn
         {
             int lp = s.FindIndex(x => x.K == T.LP);
             if (lp < 0) throw new SqlError(102, "Incorrect syntax near 'bulk'.", 15);
-            var names = new List<string> { s[lp - 1].S };
-            foreach (int[] a in SqlText.Args(s, lp + 1, SqlText.Close(s, lp))) names.Add(s[a[0]].S);
+            var names = new List<string> { s[lp - 1].O };
+            foreach (int[] a in SqlText.Args(s, lp + 1, SqlText.Close(s, lp))) names.Add(s[a[0]].O);
             if (TableInfo(names[0]).Count == 0) throw new SqlError(208, "Invalid object name '" + names[0] + "'.");
             bulkTable = names.ToArray();
             Done(0, 0, false);

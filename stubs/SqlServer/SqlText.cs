@@ -17,8 +17,10 @@ namespace SqlServerStandIn
         public T K;
         /// <summary>Text.</summary>
         public string S;
+        /// <summary>Text as written (words keep their case here).</summary>
+        public string O;
         /// <summary>Creates a token.</summary>
-        public Tok(T k, string s) { K = k; S = s; }
+        public Tok(T k, string s, string o = null) { K = k; S = s; O = o ?? s; }
         /// <summary>True for the word <paramref name="w"/>.</summary>
         public bool Is(string w) { return K == T.Word && S == w; }
         /// <summary>For a debugger.</summary>
@@ -88,7 +90,8 @@ namespace SqlServerStandIn
                     T k = T.Word;
                     if (c == '@') { k = T.Var; i++; if (i < n && sql[i] == '@') { k = T.SysVar; i++; } s = i; }
                     while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '#' || sql[i] == '$' || sql[i] == '@' && k == T.Word)) i++;
-                    l.Add(new Tok(k, sql.Substring(s, i - s).ToLowerInvariant()));
+                    string word = sql.Substring(s, i - s);
+                    l.Add(new Tok(k, word.ToLowerInvariant(), word));
                     continue;
                 }
                 switch (c)
@@ -252,8 +255,11 @@ namespace SqlServerStandIn
         /// <summary>SQLite identifier.</summary>
         public static string QuoteId(string s) { return "\"" + s.Replace("\"", "\"\"") + "\""; }
 
-        /// <summary>Declared types of the columns of a SELECT that are written as CONVERT/CAST or as a date or GUID function, by position; null when the list has a star.</summary>
-        public static List<string> Hints(List<Tok> t)
+        /// <summary>
+        /// For each column of a SELECT: [0] the declared type when it is written as CONVERT/CAST or a date or GUID function,
+        /// [1] non-null when SQL Server gives it no name (an expression without alias); null when the list has a star.
+        /// </summary>
+        public static List<string[]> Hints(List<Tok> t)
         {
             int k = 1;
             if (k < t.Count && t[k].Is("distinct")) k++;
@@ -265,11 +271,11 @@ namespace SqlServerStandIn
                 else if (t[end].K == T.RP) depth--;
                 else if (depth == 0 && t[end].K == T.Word && (t[end].S == "from" || t[end].S == "into" || t[end].S == "where" || t[end].S == "order" || t[end].S == "group" || t[end].S == "union")) break;
             }
-            var hints = new List<string>();
+            var hints = new List<string[]>();
             foreach (int[] a in Args(t, k, end))
             {
-                Tok f = t[a[0]];
-                if (f.K == T.Op && f.S == "*" || a[1] - a[0] >= 2 && t[a[1] - 1].K == T.Op && t[a[1] - 1].S == "*") return null;
+                Tok f = t[a[0]], last = t[a[1] - 1];
+                if (last.K == T.Op && last.S == "*") return null;
                 string hint = null;
                 if (f.K == T.Word && a[0] + 1 < a[1] && t[a[0] + 1].K == T.LP)
                 {
@@ -286,7 +292,20 @@ namespace SqlServerStandIn
                     else if (f.S == "newid") hint = "uniqueidentifier";
                     if (rp + 1 < a[1] && !t[rp + 1].Is("as") && t[rp + 1].K != T.Ident && t[rp + 1].K != T.Word) hint = null;
                 }
-                hints.Add(hint);
+                bool named = false, chain = true;
+                depth = 0;
+                for (int q = a[0]; q < a[1]; q++)
+                {
+                    if (t[q].K == T.LP) depth++;
+                    else if (t[q].K == T.RP) depth--;
+                    else if (depth == 0 && t[q].Is("as")) named = true;
+                    bool nameTok = t[q].K == T.Ident || t[q].K == T.Word;
+                    if ((q - a[0]) % 2 == 0 ? !nameTok : t[q].K != T.Dot) chain = false;
+                }
+                Tok before = a[1] - a[0] >= 2 ? t[a[1] - 2] : null;
+                if (chain || (last.K == T.Ident || last.K == T.Word || last.K == T.Str) && before != null && before.K != T.Dot && before.K != T.Op
+                    || a[1] - a[0] > 2 && (f.K == T.Ident || f.K == T.Word) && t[a[0] + 1].K == T.Op && t[a[0] + 1].S == "=") named = true;
+                hints.Add(new[] { hint, named ? null : "" });
             }
             return hints;
         }
@@ -343,7 +362,7 @@ namespace SqlServerStandIn
                         if (x.S == "with" && call) { j = SqlText.Close(t, j + 1); continue; }
                         if ((x.S == "on" || x.S == "textimage_on") && j + 1 < to && (t[j + 1].K == T.Ident || t[j + 1].K == T.Word) && t[j + 1].S.ToLowerInvariant() == "primary" && !(j + 2 < to && t[j + 2].Is("key"))) { j++; continue; }
                         if (x.S == "collate") { j++; continue; }
-                        sb.Append(' ').Append(x.S);
+                        sb.Append(' ').Append(x.O);
                         break;
                     case T.Ident: sb.Append(' ').Append(SqlText.QuoteId(x.S)); if (SqlEngine.CatalogNames.Contains(x.S.ToLowerInvariant())) Catalog = true; break;
                     case T.Str: sb.Append(' ').Append(SqlText.Quote(x.S)); break;
@@ -367,7 +386,7 @@ namespace SqlServerStandIn
                 if (x.K == T.Dot && j + 1 < to && (t[j + 1].K == T.Ident || t[j + 1].K == T.Word))
                 {
                     j++;
-                    sb.Append(t[j].K == T.Ident ? SqlText.QuoteId(t[j].S) : t[j].S);
+                    sb.Append(t[j].K == T.Ident ? SqlText.QuoteId(t[j].S) : t[j].O);
                 }
             }
             string rest;
