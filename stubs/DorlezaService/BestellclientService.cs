@@ -56,6 +56,7 @@ namespace DorlezaService
         /// </summary>
         public bool UpdatePasswort(string login, string password, string oldpassword)
         {
+            PruefeDatenbank();
             Anmeldung anmeldung = Suche(login);
             if (anmeldung == null)
                 throw Fehler(AnmeldungFehlgeschlagen());
@@ -431,12 +432,17 @@ namespace DorlezaService
         /// </summary>
         private Anmeldung Pruefe(string login, string password, [CallerMemberName] string operation = null)
         {
-            if (_Daten == null)
-                throw Fehler(new NoDatabaseException { Message = "Die Datenbank des Lieferanten ist nicht verfügbar." }, operation);
+            PruefeDatenbank(operation);
             Anmeldung anmeldung = Suche(login);
             if (anmeldung == null || anmeldung.Passwort != password)
                 throw Fehler(AnmeldungFehlgeschlagen(), operation);
             return anmeldung;
+        }
+
+        private void PruefeDatenbank([CallerMemberName] string operation = null)
+        {
+            if (_Daten == null)
+                throw Fehler(new NoDatabaseException { Message = "Die Datenbank des Lieferanten ist nicht verfügbar." }, operation);
         }
 
         private Anmeldung Suche(string login)

@@ -87,6 +87,8 @@ namespace DorlezaService
             {
                 foreach (XElement p in auftrag.Elements("Position"))
                 {
+                    if (!d.Artikel.Any(x => x.Produkt.Id == Zahl(p, "Artikel")))
+                        throw new FormatException("Unbekannter Artikel im Auftrag " + Text(auftrag, "Nr"));
                     d.OffeneAuftraege.Add(new Auftragsposition
                     {
                         AuftragsNr = Zahl(auftrag, "Nr"), KundenId = Zahl(auftrag, "Kunde"), FilialId = Zahl(auftrag, "Filiale"),
