@@ -326,6 +326,7 @@ namespace DorlezaService
 
         public PagedOrderStateResult FindFertigeBestellungenByLieferscheinDatum(string login, string password, string suchbegriff, int start, int limit)
         {
+            Pruefe(login, password);
             DateTime? von, bis;
             Zeitraum(suchbegriff, out von, out bis);
             return FertigeSeite(login, password, start, limit, (r, p) => ImZeitraum(r.Lieferdatum, von, bis));
@@ -385,6 +386,7 @@ namespace DorlezaService
 
         public PagedRechnungenResult FindRechnungsPositionenByRechnungsDatum(string login, string password, string suchbegriff, int start, int limit)
         {
+            Pruefe(login, password);
             DateTime? von, bis;
             Zeitraum(suchbegriff, out von, out bis);
             return Rechnungsseite(login, password, start, limit, r => ImZeitraum(r.Datum, von, bis));
