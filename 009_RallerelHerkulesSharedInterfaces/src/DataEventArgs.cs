@@ -13,3 +13,14 @@ namespace Rallerel.Herkules.SharedInterfaces {
         public T Data { get { return _data; } }
     }
 }
+
+namespace Rallerel.Herkules.SharedInterfaces {
+    /// <summary>
+    /// Carries raw bytes received over a connection.
+    /// </summary>
+    public class DataEventArgs : DataEventArgs<byte[]> {
+        public DataEventArgs(byte[] data) : base(data)
+        {
+        }
+    }
+}

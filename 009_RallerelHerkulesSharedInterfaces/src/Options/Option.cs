@@ -14,7 +14,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
         private OptionType _defaultOptionType;
         private Type _dataType;
 
-        private OptionControls.CreateOptionControlEventHandler _createOptionControl;
+        private GUI.OptionControls.CreateOptionControlEventHandler _createOptionControl;
 
         private Guid _optionId;
 
@@ -52,7 +52,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
             set { _dataType = value; }
         }
 
-        public OptionControls.CreateOptionControlEventHandler CreateOptionControl
+        public GUI.OptionControls.CreateOptionControlEventHandler CreateOptionControl
         {
             get { return _createOptionControl; }
             set { _createOptionControl = value; }
