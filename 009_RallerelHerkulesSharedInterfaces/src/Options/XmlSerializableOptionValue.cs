@@ -26,9 +26,11 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
         /// <returns>Deserialisierter Wert</returns>
         public static XmlSerializableOptionValue<T> DeSerialize(string xml)
         {
-            // Deserialises the whole wrapper type, and returns null on any failure because
-            // ObjectSerializer swallows errors.
-            return ObjectSerializer.DeSerialize<XmlSerializableOptionValue<T>>(xml);
+            // Serialize writes the value as T, so it is read back as T; on any failure Value is
+            // default(T) because ObjectSerializer swallows errors.
+            XmlSerializableOptionValue<T> ret = new XmlSerializableOptionValue<T>();
+            ret.Value = ObjectSerializer.DeSerialize<T>(xml);
+            return ret;
         }
         /// <summary>
         /// Serialisiert diesen Expanded-Type in seine XML-Repräsentation
@@ -36,8 +38,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
         /// <returns>Serialisierter Wert</returns>
         public string Serialize()
         {
-            // Only Value is serialised, as T, so the XML root is T rather than the wrapper and
-            // DeSerialize does not read this output back.
+            // Only Value is serialised, as T, so the XML root is T rather than the wrapper.
             return ObjectSerializer.Serialize<T>(this.Value);
         }
     }

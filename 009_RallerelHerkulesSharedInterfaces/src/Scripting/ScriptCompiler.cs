@@ -178,8 +178,8 @@ namespace Rallerel.Herkules.SharedInterfaces.Scripting
             }
             // compile the assembly
             CompilerResults results = compiler.CompileAssemblyFromFile(ps, (string[])(ArrayList.Adapter(filenames).ToArray(typeof(string))));
-            // Warnings are counted in Errors too, so any warning also fails the compile.
-            if (results.Errors.Count > 0) // any errors, exit without creating an assembly
+            // Warnings alone do not fail the compile.
+            if (results.Errors.HasErrors) // any errors, exit without creating an assembly
             {
                 // save the compiler errors in a place we can get to them if necessary
                 compilerErrors = results.Errors;
@@ -408,8 +408,8 @@ namespace Rallerel.Herkules.SharedInterfaces.Scripting
 
                 // compile the assembly
                 CompilerResults results = compiler.CompileAssemblyFromSource(ps, new string[] { sourceText });
-                // Any entry, warnings included, aborts the compile.
-                if (results.Errors.Count > 0) // any errors, exit without creating an assembly
+                // Warnings alone do not fail the compile.
+                if (results.Errors.HasErrors) // any errors, exit without creating an assembly
                 {
                     // save the compiler errors in a place we can get to them if necessary
                     compilerErrors = results.Errors;

@@ -75,9 +75,9 @@ namespace Rallerel.Herkules.SharedInterfaces.Network.Tcp
                 Listener.Stop();
                 Listener = null;
             }
-            // Disconnect may raise OnDisconnected, which removes items from Connections while this
-            // foreach enumerates it.
-            foreach (var connection in Connections )
+            // Disconnect raises OnDisconnected, which removes the connection from Connections, so a
+            // copy is enumerated.
+            foreach (var connection in Connections.ToArray())
             {
                 connection.Disconnect();
             }
