@@ -1,0 +1,6 @@
+// Stand-in for DevExpress (DevExpress.Data), which no package registry serves here.
+namespace DevExpress.Data
+{
+    /// <summary>Kind of the values of an unbound column; Bound for a column of a data source field.</summary>
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
