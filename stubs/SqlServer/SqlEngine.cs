@@ -29,6 +29,30 @@ namespace SqlServerStandIn
         }
     }
 
+    /// <summary>UPPER and LOWER for all of Unicode (SQLite's own know only ASCII).</summary>
+    [SqliteFunction(Name = "upper", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public class UpperFunction : SqliteFunction
+    {
+        /// <summary>Calls the function.</summary>
+        public override object Invoke(object[] args) { return args[0] is string ? ((string)args[0]).ToUpperInvariant() : args[0]; }
+    }
+
+    /// <summary>LOWER for all of Unicode.</summary>
+    [SqliteFunction(Name = "lower", Arguments = 1, FuncType = FunctionType.Scalar)]
+    public class LowerFunction : SqliteFunction
+    {
+        /// <summary>Calls the function.</summary>
+        public override object Invoke(object[] args) { return args[0] is string ? ((string)args[0]).ToLowerInvariant() : args[0]; }
+    }
+
+    /// <summary>Case-insensitive comparison for all of Unicode, like SQL Server's default CI collation (replaces SQLite's ASCII-only NOCASE).</summary>
+    [SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+    public class NoCaseCollation : SqliteFunction
+    {
+        /// <summary>Compares two strings.</summary>
+        public override int Compare(string a, string b) { return string.Compare(a, b, StringComparison.InvariantCultureIgnoreCase); }
+    }
+
     /// <summary>The state of one session: database in use, transaction, options; runs batches.</summary>
     public class SqlEngine : IDisposable
     {
@@ -39,6 +63,9 @@ namespace SqlServerStandIn
         {
             SqliteFunction.RegisterFunction(typeof(NewIdFunction));
             SqliteFunction.RegisterFunction(typeof(ObjectNameFunction));
+            SqliteFunction.RegisterFunction(typeof(UpperFunction));
+            SqliteFunction.RegisterFunction(typeof(LowerFunction));
+            SqliteFunction.RegisterFunction(typeof(NoCaseCollation));
         }
 
         readonly int spid;
@@ -148,6 +175,7 @@ namespace SqlServerStandIn
             }
             catch (SqlError e)
             {
+                fmtOnly = false;
                 TdsSession.Error(w, e.Number, e.Class, e.Message);
                 TdsSession.Done(w, rpc ? 0xFF : 0xFD, 0x0002, 0, 0);
                 return false;
@@ -208,6 +236,9 @@ namespace SqlServerStandIn
             switch (head)
             {
                 case "go": case "print": case "save": return;
+                case "truncate":
+                    Statement(new[] { new Tok(T.Word, "delete"), new Tok(T.Word, "from") }.Concat(s.Skip(second == "table" ? 2 : 1)).ToList(), vars, "delete");
+                    return;
                 case "use":
                     {
                         if (tranCount > 0) throw new SqlError(574, "USE statement is not allowed inside a transaction here.");

@@ -47,9 +47,9 @@ namespace SqlServerStandIn
                     byte[] msg = ReadMessage(out type, out status);
                     if (msg == null) return;
                     var w = new TdsWriter();
-                    if ((status & 0x18) != 0) engine.Reset(loginDatabase);
                     try
                     {
+                        if ((status & 0x18) != 0 && type != 0x10) engine.Reset(loginDatabase);
                         switch (type)
                         {
                             case 0x12: PreLogin(w); break;
@@ -175,8 +175,8 @@ namespace SqlServerStandIn
             int sspiLen = BitConverter.ToUInt16(msg, 80);
             if (sspiLen > 0 || user != Program.User || password != Program.Password)
             {
-                string who = sspiLen > 0 ? "" : user;
-                Error(w, 18456, 14, "Login failed for user '" + who + "'.");
+                if (sspiLen > 0) Error(w, 18452, 14, "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.");
+                else Error(w, 18456, 14, "Login failed for user '" + user + "'.");
                 Done(w, 0xFD, 0x0002, 0, 0);
                 return false;
             }
