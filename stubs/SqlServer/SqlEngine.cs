@@ -169,7 +169,8 @@ namespace SqlServerStandIn
             {
                 List<List<Tok>> stmts = SqlText.Split(SqlText.Lex(text));
                 int i = 0;
-                while (i < stmts.Count) Run(stmts, ref i, vars, true);
+                try { while (i < stmts.Count) Run(stmts, ref i, vars, true); }
+                catch (SqliteException e) { throw Map(e); }
                 if (!rpc) TdsSession.Done(w, 0xFD, 0, 0, 0);
                 return true;
             }
@@ -208,9 +209,7 @@ namespace SqlServerStandIn
                 return;
             }
             i++;
-            if (!execute) return;
-            try { Simple(s, vars); }
-            catch (SqliteException e) { throw Map(e); }
+            if (execute) Simple(s, vars);
         }
 
         static SqlError Map(SqliteException e)
@@ -225,6 +224,7 @@ namespace SqlServerStandIn
             if (m.Contains("NOT NULL constraint failed")) return new SqlError(515, "Cannot insert the value NULL into column '" + after("failed:") + "'; column does not allow nulls.");
             if (m.Contains("FOREIGN KEY constraint failed")) return new SqlError(547, "The statement conflicted with a FOREIGN KEY constraint.");
             if (m.Contains("already exists")) return new SqlError(2714, "There is already an object named " + m.Replace("already exists", "").Trim() + " in the database.");
+            if (m.Contains("no such function:")) return new SqlError(195, "'" + after("no such function:") + "' is not a recognized built-in function name.", 15);
             if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + m + ".", 15);
             return new SqlError(50000, m);
         }
@@ -513,6 +513,8 @@ namespace SqlServerStandIn
                 if (k < d.Count && d[k].K == T.LP) k = SqlText.Close(d, k) + 1;
                 string type = SqlText.Plain(d, 1, k).Replace("(max)", "(-1)");
                 var rest = d.GetRange(k, d.Count - k);
+                // a column's FOREIGN KEY REFERENCES t(c) is REFERENCES t(c) in SQLite
+                for (int q = 0; q + 2 < rest.Count; q++) if (rest[q].Is("foreign") && rest[q + 1].Is("key") && rest[q + 2].Is("references")) rest.RemoveRange(q, 2);
                 int id = rest.FindIndex(x => x.Is("identity"));
                 if (id >= 0)
                 {
@@ -713,7 +715,9 @@ namespace SqlServerStandIn
                 Exec("INSERT INTO temp.sysobjects VALUES (@a0,@a1,@a2,@a2,0,1,@a3)", id, name, xtype, now);
                 Exec("INSERT INTO temp.sys_objects VALUES (@a0,@a1,@a2,@a3,1,0,@a4)", name, id, xtype, xtype == "V" ? "VIEW" : "USER_TABLE", now);
                 Exec("INSERT INTO temp." + (xtype == "V" ? "sys_views" : "sys_tables") + " VALUES (@a0,@a1,@a2,1)", name, id, xtype);
-                List<string[]> cols = TableInfo(name);
+                List<string[]> cols;
+                try { cols = TableInfo(name); }
+                catch (SqliteException) { cols = new List<string[]>(); } // a view over a dropped table
                 bool hasPk = cols.Any(c => c[4] != "0");
                 if (hasPk)
                 {

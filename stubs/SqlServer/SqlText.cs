@@ -456,6 +456,8 @@ namespace SqlServerStandIn
             {
                 case "getdate": case "sysdatetime": sb.Append(" strftime('%Y-%m-%d %H:%M:%f','now','localtime')"); break;
                 case "getutcdate": case "sysutcdatetime": sb.Append(" strftime('%Y-%m-%d %H:%M:%f','now')"); break;
+                case "db_name": sb.Append(' ').Append(SqlText.Quote(engine.Database)); break;
+                case "suser_sname": case "suser_name": case "user_name": sb.Append(' ').Append(SqlText.Quote(Program.User)); break;
                 case "scope_identity": sb.Append(' ').Append(engine.SystemValue("identity")); break;
                 case "isnull": sb.Append(" ifnull(").Append(arg(0)).Append(',').Append(arg(1)).Append(')'); break;
                 case "len": case "datalength": sb.Append(" length(").Append(arg(0)).Append(')'); break;

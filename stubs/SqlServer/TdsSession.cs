@@ -68,9 +68,10 @@ namespace SqlServerStandIn
                             default: throw new SqlError(4002, "The incoming tabular data stream (TDS) protocol stream is incorrect.", 20);
                         }
                     }
-                    catch (SqlError e)
+                    catch (Exception e) when (!(e is IOException))
                     {
-                        Error(w, e.Number, e.Class, e.Message);
+                        var se = e as SqlError ?? new SqlError(50000, e.Message);
+                        Error(w, se.Number, se.Class, se.Message);
                         Done(w, type == 0x03 ? 0xFE : 0xFD, 0x0002, 0, 0);
                     }
                     Send(w);
