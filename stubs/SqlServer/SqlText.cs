@@ -290,8 +290,10 @@ namespace SqlServerStandIn
                     }
                     else if (f.S == "getdate" || f.S == "getutcdate" || f.S == "sysdatetime") hint = "datetime";
                     else if (f.S == "newid") hint = "uniqueidentifier";
+                    else if (f.S == "scope_identity") hint = "decimal(38,0)";
                     if (rp + 1 < a[1] && !t[rp + 1].Is("as") && t[rp + 1].K != T.Ident && t[rp + 1].K != T.Word) hint = null;
                 }
+                if (f.K == T.SysVar && f.S == "identity") hint = "decimal(38,0)";
                 bool named = false, chain = true;
                 depth = 0;
                 for (int q = a[0]; q < a[1]; q++)
