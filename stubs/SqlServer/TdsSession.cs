@@ -39,46 +39,67 @@ namespace SqlServerStandIn
         /// <summary>Reads requests and answers them until the client closes the connection.</summary>
         public void Run()
         {
+            // messages being assembled, per MARS session (-1 without MARS)
+            var pending = new Dictionary<int, MemoryStream>();
+            var first = new Dictionary<int, byte[]>();
             try
             {
                 while (true)
                 {
-                    byte type, status;
-                    byte[] msg = ReadMessage(out type, out status);
-                    if (msg == null) return;
+                    int sid;
+                    byte[] packet;
+                    if (!ReadPacket(out sid, out packet)) return;
+                    if (packet == null) continue;
+                    MemoryStream ms;
+                    if (!pending.TryGetValue(sid, out ms)) { pending[sid] = ms = new MemoryStream(); first[sid] = packet; }
+                    ms.Write(packet, 8, packet.Length - 8);
+                    if ((packet[1] & 0x01) == 0)
+                    {
+                        if (sid >= 0) SendMux(sid, 0x02, null, 0, 0);
+                        continue;
+                    }
+                    pending.Remove(sid);
+                    byte type = first[sid][0], status = first[sid][1];
                     var w = new TdsWriter();
-                    try
-                    {
-                        if ((status & 0x18) != 0 && type != 0x10) engine.Reset(loginDatabase);
-                        switch (type)
-                        {
-                            case 0x12: PreLogin(w); break;
-                            case 0x10: if (!Login(msg, w)) { Send(w); return; } break;
-                            case 0x01:
-                                {
-                                    var r = new TdsReader(msg);
-                                    SkipHeaders(r);
-                                    engine.ExecuteBatch(Encoding.Unicode.GetString(msg, r.Pos, msg.Length - r.Pos), null, w, false);
-                                    break;
-                                }
-                            case 0x03: Rpc(msg, w); break;
-                            case 0x0E: Transaction(msg, w); break;
-                            case 0x07: engine.BulkLoad(new TdsReader(msg), w); break;
-                            case 0x06: Done(w, 0xFD, 0x0020, 0, 0); break;
-                            default: throw new SqlError(4002, "The incoming tabular data stream (TDS) protocol stream is incorrect.", 20);
-                        }
-                    }
-                    catch (Exception e) when (!(e is IOException))
-                    {
-                        var se = e as SqlError ?? new SqlError(50000, e.Message);
-                        Error(w, se.Number, se.Class, se.Message);
-                        Done(w, type == 0x03 ? 0xFE : 0xFD, 0x0002, 0, 0);
-                    }
-                    Send(w);
+                    if (!Handle(type, status, ms.ToArray(), w)) { Send(w, sid); return; }
+                    Send(w, sid);
                 }
             }
             catch (IOException) { }
             finally { engine.Dispose(); }
+        }
+
+        /// <summary>Answers one request message; false ends the connection (failed login).</summary>
+        bool Handle(byte type, byte status, byte[] msg, TdsWriter w)
+        {
+            try
+            {
+                if ((status & 0x18) != 0 && type != 0x10) engine.Reset(loginDatabase);
+                switch (type)
+                {
+                    case 0x12: PreLogin(msg, w); break;
+                    case 0x10: return Login(msg, w);
+                    case 0x01:
+                        {
+                            var r = new TdsReader(msg);
+                            SkipHeaders(r);
+                            engine.ExecuteBatch(Encoding.Unicode.GetString(msg, r.Pos, msg.Length - r.Pos), null, w, false);
+                            break;
+                        }
+                    case 0x03: Rpc(msg, w); break;
+                    case 0x0E: Transaction(msg, w); break;
+                    case 0x07: engine.BulkLoad(new TdsReader(msg), w); break;
+                    case 0x06: Done(w, 0xFD, 0x0020, 0, 0); break;
+                    default: throw new SqlError(4002, "The incoming tabular data stream (TDS) protocol stream is incorrect.", 20);
+                }
+            }
+            catch (Exception e) when (!(e is IOException))
+            {
+                var se = e as SqlError ?? new SqlError(50000, e.Message);
+                Error(w, se.Number, se.Class, se.Message);
+                Done(w, type == 0x03 ? 0xFE : 0xFD, 0x0002, 0, 0);
+            }
+            return true;
         }
 
         static void SkipHeaders(TdsReader r)
@@ -87,37 +108,66 @@ namespace SqlServerStandIn
             r.Pos = total;
         }
 
-        byte[] ReadMessage(out byte type, out byte status)
+        // MARS (SMP): per session the next sequence number to send and the last one received
+        bool mars, marsRequested;
+        readonly Dictionary<int, uint> sendSeq = new Dictionary<int, uint>(), lastSeq = new Dictionary<int, uint>();
+
+        /// <summary>Reads one TDS packet (header included); with MARS also the SMP frames around it. packet is null for an SMP control frame.</summary>
+        bool ReadPacket(out int sid, out byte[] packet)
         {
-            var ms = new MemoryStream();
-            type = 0; status = 0;
-            var header = new byte[8];
-            bool first = true;
-            while (true)
+            sid = -1; packet = null;
+            var h = new byte[8];
+            if (!ReadFull(h, 0, 8)) return false;
+            if (mars && h[0] == 0x53)
             {
-                if (!ReadFull(header, 8)) return null;
-                if (first) { type = header[0]; status = header[1]; first = false; }
-                int len = header[2] << 8 | header[3];
-                var body = new byte[len - 8];
-                if (!ReadFull(body, body.Length)) return null;
-                ms.Write(body, 0, body.Length);
-                if ((header[1] & 0x01) != 0) return ms.ToArray();
+                var h2 = new byte[8];
+                if (!ReadFull(h2, 0, 8)) return false;
+                sid = BitConverter.ToUInt16(h, 2);
+                int len = BitConverter.ToInt32(h, 4);
+                if ((h[1] & 0x04) != 0) { sendSeq.Remove(sid); lastSeq.Remove(sid); }
+                if ((h[1] & 0x01) != 0) { sendSeq[sid] = 0; lastSeq[sid] = 0; }
+                if ((h[1] & 0x08) == 0) return true;
+                lastSeq[sid] = BitConverter.ToUInt32(h2, 0);
+                packet = new byte[len - 16];
+                return ReadFull(packet, 0, packet.Length);
             }
+            int n = h[2] << 8 | h[3];
+            packet = new byte[n];
+            Array.Copy(h, packet, 8);
+            return ReadFull(packet, 8, n - 8);
         }
 
-        bool ReadFull(byte[] buf, int n)
+        bool ReadFull(byte[] buf, int off, int n)
         {
             int got = 0;
             while (got < n)
             {
-                int k = stream.Read(buf, got, n - got);
+                int k = stream.Read(buf, off + got, n - got);
                 if (k <= 0) return false;
                 got += k;
             }
             return true;
         }
 
-        void Send(TdsWriter w)
+        /// <summary>Writes an SMP frame (0x08 data, 0x02 acknowledgement) of session <paramref name="sid"/>; the window lets the client send eight packets more.</summary>
+        void SendMux(int sid, int flags, byte[] data, int off, int n)
+        {
+            uint seq, last;
+            sendSeq.TryGetValue(sid, out seq);
+            lastSeq.TryGetValue(sid, out last);
+            if (flags == 0x08) sendSeq[sid] = seq + 1;
+            var h = new byte[16];
+            h[0] = 0x53; h[1] = (byte)flags;
+            BitConverter.GetBytes((ushort)sid).CopyTo(h, 2);
+            BitConverter.GetBytes(16 + n).CopyTo(h, 4);
+            BitConverter.GetBytes(flags == 0x08 ? seq : seq - 1).CopyTo(h, 8);
+            BitConverter.GetBytes(last + 8).CopyTo(h, 12);
+            stream.Write(h, 0, 16);
+            if (n > 0) stream.Write(data, off, n);
+            if (flags != 0x08) stream.Flush();
+        }
+
+        void Send(TdsWriter w, int sid)
         {
             byte[] data = w.Out.ToArray();
             int max = packetSize - 8, off = 0;
@@ -131,17 +181,20 @@ namespace SqlServerStandIn
                 packet[4] = (byte)(spid >> 8); packet[5] = (byte)spid;
                 packet[6] = ++packetId;
                 Array.Copy(data, off, packet, 8, n);
-                stream.Write(packet, 0, packet.Length);
+                if (sid >= 0) SendMux(sid, 0x08, packet, 0, packet.Length);
+                else stream.Write(packet, 0, packet.Length);
                 off += n;
             } while (off < data.Length);
             stream.Flush();
         }
 
-        /// <summary>Answers PRELOGIN: version 11.0, encryption not supported, no MARS.</summary>
-        void PreLogin(TdsWriter w)
+        /// <summary>Answers PRELOGIN: version 11.0, encryption not supported, MARS as the client asks.</summary>
+        void PreLogin(byte[] msg, TdsWriter w)
         {
+            for (int o = 0; o + 5 <= msg.Length && msg[o] != 0xFF; o += 5)
+                if (msg[o] == 4) marsRequested = msg[msg[o + 1] << 8 | msg[o + 2]] == 1;
             // options: VERSION, ENCRYPTION, INSTOPT, THREADID, MARS, terminator
-            byte[][] values = { new byte[] { 11, 0, 0x08, 0x34, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[0], new byte[] { 0 } };
+            byte[][] values = { new byte[] { 11, 0, 0x08, 0x34, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, new byte[0], new byte[] { (byte)(marsRequested ? 1 : 0) } };
             int offset = values.Length * 5 + 1;
             for (int i = 0; i < values.Length; i++)
             {
@@ -202,6 +255,7 @@ namespace SqlServerStandIn
             if (requestedPacket >= 512 && requestedPacket <= 32767) packetSize = requestedPacket;
             EnvChange(w, 4, packetSize.ToString(), "4096");
             Done(w, 0xFD, 0, 0, 0);
+            mars = marsRequested;
             return true;
         }
 
