@@ -39,7 +39,7 @@ namespace SqlServerStandIn
             }
             DataDir = Path.GetFullPath(DataDir);
             Directory.CreateDirectory(DataDir);
-            Databases.Create("master", true);
+            Databases.Create("master");
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -81,7 +81,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Creates the file of a new database; false when it exists already.</summary>
-        public static bool Create(string name, bool ifMissing = false)
+        public static bool Create(string name)
         {
             if (name.Length == 0 || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.StartsWith("."))
                 throw new SqlError(102, "Incorrect syntax near '" + name + "'.");
