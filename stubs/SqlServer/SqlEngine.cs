@@ -252,7 +252,7 @@ namespace SqlServerStandIn
                 case "rollback": Rollback(w); return;
                 case "declare": Declare(s, vars); return;
                 case "set":
-                    if (s.Count > 2 && s[1].K == T.Var) { Assign(s, 1, s.Count, vars, null); return; }
+                    if (s.Count > 2 && s[1].K == T.Var) { Assign(s[1].S, s[2].S, s, 3, s.Count, vars, null); return; }
                     if (second == "nocount") noCount = s[2].Is("on");
                     if (second == "fmtonly") fmtOnly = s[2].Is("on");
                     return;
@@ -413,18 +413,16 @@ namespace SqlServerStandIn
                 while (eq < a[1] && !(s[eq].K == T.Op && s[eq].S == "=")) eq++;
                 string type = SqlText.Plain(s, a[0] + 1, eq).Replace("as ", "");
                 vars[s[a[0]].S] = new Variable { IsString = type.Contains("char") || type.Contains("text") || type == "sysname" || type.Contains("xml") };
-                if (eq < a[1]) Assign(s, a[0], a[1], vars, null);
+                if (eq < a[1]) Assign(s[a[0]].S, "=", s, eq + 1, a[1], vars, null);
             }
         }
 
-        /// <summary>@v = expr, @v += expr ... (tokens from..to); with a row, the expression's value in it.</summary>
-        void Assign(List<Tok> s, int from, int to, Dictionary<string, Variable> vars, object rowValue)
+        /// <summary>@name op expr (=, +=, -=, ...), the expression being tokens from..to; with a row, the expression's value in it.</summary>
+        void Assign(string name, string op, List<Tok> s, int from, int to, Dictionary<string, Variable> vars, object rowValue)
         {
-            string name = s[from].S;
             Variable v;
             if (!vars.TryGetValue(name, out v)) throw new SqlError(137, "Must declare the scalar variable \"@" + name + "\".", 15);
-            string op = s[from + 1].S;
-            object value = rowValue ?? Scalar(s, from + 2, to, vars, "{0}");
+            object value = rowValue ?? Scalar(s, from, to, vars, "{0}");
             if (v.IsString && !(value is DBNull)) value = Convert.ToString(value, CultureInfo.InvariantCulture);
             if (op == "=") v.Value = value;
             else if (v.Value is DBNull || value is DBNull) v.Value = DBNull.Value;
@@ -468,7 +466,7 @@ namespace SqlServerStandIn
                 while (r.Read())
                 {
                     n++;
-                    for (int i = 0; i < items.Count; i++) Assign(s, items[i][0], items[i][1], vars, r.GetValue(i) ?? DBNull.Value);
+                    for (int i = 0; i < items.Count; i++) Assign(s[items[i][0]].S, s[items[i][0] + 1].S, s, 0, 0, vars, r.GetValue(i) ?? DBNull.Value);
                 }
             rowCount = n;
         }

@@ -190,13 +190,13 @@ namespace SqlServerStandIn
                 case "set":
                     if (first == "update" && !seenSet) return false;
                     return p != "delete" && p != "update";
-                case "drop": case "alter": case "add":
+                case "drop": case "alter":
                     return first != "alter";
                 case "else": case "end": case "when":
                     return caseDepth == 0 && t.S != "when";
                 case "insert": case "delete": case "update": case "declare": case "use": case "exec": case "execute": case "print":
                 case "truncate": case "create": case "while": case "return": case "commit": case "rollback": case "save": case "if": case "begin": case "go":
-                    return !(first == "begin" && cur.Count == 1 && t.S != "begin");
+                    return true;
                 default: return false;
             }
         }
