@@ -223,7 +223,7 @@ namespace SqlServerStandIn
             if (m.Contains("UNIQUE constraint failed")) return new SqlError(2627, "Violation of PRIMARY KEY or UNIQUE KEY constraint. Cannot insert duplicate key (" + after("failed:") + ").", 14);
             if (m.Contains("NOT NULL constraint failed")) return new SqlError(515, "Cannot insert the value NULL into column '" + after("failed:") + "'; column does not allow nulls.");
             if (m.Contains("FOREIGN KEY constraint failed")) return new SqlError(547, "The statement conflicted with a FOREIGN KEY constraint.");
-            if (m.Contains("already exists")) return new SqlError(2714, "There is already an object named " + m.Replace("already exists", "").Trim() + " in the database.");
+            if (m.Contains("already exists")) return new SqlError(2714, "There is already an object named '" + m.Split('"').Skip(1).FirstOrDefault() + "' in the database.");
             if (m.Contains("no such function:")) return new SqlError(195, "'" + after("no such function:") + "' is not a recognized built-in function name.", 15);
             if (m.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + m + ".", 15);
             return new SqlError(50000, m);
