@@ -86,6 +86,18 @@ namespace DevExpress.Utils
             OnChanged();
         }
 
+        /// <summary>Copies a fixed set of values.</summary>
+        public void Assign(AppearanceDefault source)
+        {
+            if (source == null) return;
+            foreColor = source.ForeColor; backColor = source.BackColor; borderColor = source.BorderColor; font = source.Font;
+            Options.UseForeColor = Options.UseBackColor = Options.UseBorderColor = true;
+            Options.UseFont = font != null;
+            TextOptions.HAlignment = source.HAlignment;
+            TextOptions.VAlignment = source.VAlignment;
+            OnChanged();
+        }
+
         internal void OnChanged()
         {
             Changed?.Invoke(this, EventArgs.Empty);

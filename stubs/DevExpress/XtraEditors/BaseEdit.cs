@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors), which no package registry serves here.
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -17,7 +18,10 @@ namespace DevExpress.XtraEditors
         /// <summary>Creates the editor with its settings and hosted control.</summary>
         public BaseEdit()
         {
-            properties = CreateProperties();
+            EditorClassInfo registered = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            properties = registered != null && registered.PropertiesType != null
+                ? (RepositoryItem)Activator.CreateInstance(registered.PropertiesType)
+                : CreateProperties();
             properties.OwnerEdit = this;
             InnerControl = CreateInnerControl();
             InnerControl.Dock = DockStyle.Fill;
@@ -39,6 +43,12 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Raised when the edit value changes.</summary>
         public event EventHandler EditValueChanged;
+
+        /// <summary>Name under which the editor is registered; its settings object is made from that entry.</summary>
+        public virtual string EditorTypeName
+        {
+            get { return GetType().Name; }
+        }
 
         /// <summary>The settings of the editor.</summary>
         public RepositoryItem Properties

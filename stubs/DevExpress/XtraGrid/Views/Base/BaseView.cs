@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraGrid.Views.Base), which no package registry serves here.
 using System;
 using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -24,13 +25,30 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>Raised when a mouse button is pressed over the view.</summary>
+        public event MouseEventHandler MouseDown;
+        /// <summary>Raised when a mouse button is released over the view.</summary>
+        public event MouseEventHandler MouseUp;
+        /// <summary>Raised when the mouse moves over the view.</summary>
+        public event MouseEventHandler MouseMove;
+        /// <summary>Raised when the view is clicked.</summary>
+        public event EventHandler Click;
+        /// <summary>Raised when the view is double-clicked.</summary>
+        public event EventHandler DoubleClick;
+
+        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
+        internal void RaiseMouseMove(MouseEventArgs e) { MouseMove?.Invoke(this, e); }
+        internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
+        internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
+
         internal void Attach(GridControl control)
         {
             gridControl = control;
         }
 
         /// <summary>Whether this view is shown by its control.</summary>
-        protected bool IsShown
+        protected internal bool IsShown
         {
             get { return gridControl != null && gridControl.MainView == this; }
         }
@@ -70,5 +88,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Shows changed columns or settings.</summary>
         public abstract void LayoutChanged();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    /// <summary>Layout data of a view.</summary>
+    public class BaseViewInfo
+    {
     }
 }

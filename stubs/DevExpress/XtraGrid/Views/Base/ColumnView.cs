@@ -5,21 +5,27 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>
     /// A view made of columns over the rows of the control's data source (DataTable, DataView, DataSet,
-    /// IListSource, IList or any IEnumerable). Row handles are the rows' indexes in the data source.
+    /// IListSource, IList or any IEnumerable). A row handle is the row's place in the view; without sorting
+    /// it is the row's index in the data source, GetDataSourceRowIndex maps it in any case.
     /// </summary>
     public class ColumnView : BaseView
     {
         private IList rows;
         private PropertyDescriptorCollection fields;
         private IBindingList boundList;
+        private List<int> order;
+        private GridColumn sortColumn;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn;
 
@@ -48,10 +54,15 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return RowCount; }
         }
 
-        /// <summary>The shown columns in their order.</summary>
+        /// <summary>The shown columns in their order: fixed left ones first, fixed right ones last.</summary>
         public IList<GridColumn> VisibleColumns
         {
-            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
+            get
+            {
+                return Columns.Where(c => c.Visible)
+                    .OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : c.Fixed == FixedStyle.Right ? 2 : 1)
+                    .ThenBy(c => c.VisibleIndex).ToList();
+            }
         }
 
         internal int VisibleColumnCount()
@@ -65,10 +76,17 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowHandle >= 0 && rowHandle < RowCount;
         }
 
+        /// <summary>Index of a row in the data source, InvalidRowHandle for none.</summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle)) return GridControl.InvalidRowHandle;
+            return order != null && rowHandle < order.Count ? order[rowHandle] : rowHandle;
+        }
+
         /// <summary>The data source's object of a row (a DataRowView for tables), or null.</summary>
         public object GetRow(int rowHandle)
         {
-            return IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
+            return IsValidRowHandle(rowHandle) ? rows[GetDataSourceRowIndex(rowHandle)] : null;
         }
 
         /// <summary>The DataRow of a row, or null.</summary>
@@ -78,17 +96,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return view != null ? view.Row : null;
         }
 
-        /// <summary>Index of a row in the data source.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            return IsValidRowHandle(rowHandle) ? rowHandle : GridControl.InvalidRowHandle;
-        }
-
         /// <summary>Value of a cell; unbound columns get it from CustomUnboundColumnData.</summary>
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return null;
-            return GetListValue(rowHandle, column);
+            return GetListValue(GetDataSourceRowIndex(rowHandle), column);
         }
 
         /// <summary>Value of a cell of a field.</summary>
@@ -97,31 +109,31 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn column = Columns.ColumnByFieldName(fieldName);
             if (column != null) return GetRowCellValue(rowHandle, column);
             PropertyDescriptor field = FindField(fieldName);
-            return field != null && IsValidRowHandle(rowHandle) ? field.GetValue(rows[rowHandle]) : null;
+            return field != null && IsValidRowHandle(rowHandle) ? field.GetValue(GetRow(rowHandle)) : null;
         }
 
-        /// <summary>Text a cell shows.</summary>
-        public virtual string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        /// <summary>Text a cell shows: the column's editor or display format applied to its value.</summary>
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
-            object value = GetRowCellValue(rowHandle, column);
-            return value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+            return column == null ? string.Empty : column.GetDisplayText(GetRowCellValue(rowHandle, column));
         }
 
-        /// <summary>Sets the value of a cell.</summary>
+        /// <summary>Sets the value of a cell; unbound columns store it through CustomUnboundColumnData.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return;
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            int index = GetDataSourceRowIndex(rowHandle);
+            if (column.UnboundType != UnboundColumnType.Bound)
             {
-                var e = new CustomColumnDataEventArgs(column, rowHandle, value, false);
-                OnCustomUnboundColumnData(e);
+                OnCustomUnboundColumnData(new CustomColumnDataEventArgs(column, index, ConvertTo(value, UnboundValueType(column.UnboundType)), false));
             }
             else
             {
                 PropertyDescriptor field = FindField(column.FieldName);
-                if (field != null && !field.IsReadOnly) field.SetValue(rows[rowHandle], value ?? DBNull.Value);
+                if (field != null && !field.IsReadOnly)
+                    field.SetValue(rows[index], value == null || value is DBNull ? (object)DBNull.Value : ConvertTo(value, field.PropertyType));
             }
-            if (GridControl != null) GridControl.InvalidateRows();
+            if (IsShown) GridControl.InvalidateRows();
         }
 
         /// <summary>Handle of the focused row, InvalidRowHandle when there is none.</summary>
@@ -159,7 +171,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Whether the cells of a column can be edited.</summary>
         public virtual bool CanEdit(GridColumn column)
         {
-            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly
+                && (column.UnboundType != UnboundColumnType.Bound || (FindField(column.FieldName) != null && !FindField(column.FieldName).IsReadOnly));
         }
 
         /// <summary>Whether the shown columns fill the width of the control.</summary>
@@ -195,7 +208,8 @@ namespace DevExpress.XtraGrid.Views.Base
             boundList = newRows as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
             rows = newRows;
-            fields = rows != null ? ListBindingHelper.GetListItemProperties(rows) : null;
+            fields = ReadFields(rows);
+            Sort();
             if (rows != null && OptionsBehavior.AutoPopulateColumns && (Columns.Count == 0 || Columns.All(c => c.AutoCreated)))
                 PopulateColumns();
             else
@@ -210,6 +224,100 @@ namespace DevExpress.XtraGrid.Views.Base
                 SetFocus(GridControl.InvalidRowHandle, focusedColumn);
         }
 
+        #region Sortieren, Layout
+
+        /// <summary>Sorts the rows by a column, the other way round when it is sorted already.</summary>
+        internal void SortBy(GridColumn column)
+        {
+            ColumnSortOrder next = column == sortColumn && column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            ClearSortState();
+            sortColumn = column;
+            column.SortOrder = next;
+            column.SortIndex = 0;
+            Sort();
+            if (IsShown) GridControl.ShowRows();
+        }
+
+        /// <summary>Removes the sorting; rows are in the data source's order again.</summary>
+        public void ClearSorting()
+        {
+            ClearSortState();
+            if (IsShown) GridControl.ShowRows();
+        }
+
+        /// <summary>Removes the column filters (rows are never filtered by this view).</summary>
+        public void ClearColumnsFilter()
+        {
+            if (IsShown) GridControl.ShowRows();
+        }
+
+        private void ClearSortState()
+        {
+            if (sortColumn != null) { sortColumn.SortIndex = -1; sortColumn.SortOrder = ColumnSortOrder.None; }
+            sortColumn = null;
+            order = null;
+        }
+
+        private void Sort()
+        {
+            order = null;
+            if (sortColumn == null || rows == null) return;
+            var keys = Enumerable.Range(0, rows.Count).Select(i => GetListValue(i, sortColumn)).ToList();
+            order = Enumerable.Range(0, rows.Count).ToList();
+            Comparison<int> compare = (a, b) => CompareValues(keys[a], keys[b]);
+            order.Sort((a, b) => { int c = compare(a, b); return c != 0 ? (sortColumn.SortOrder == ColumnSortOrder.Descending ? -c : c) : a.CompareTo(b); });
+        }
+
+        private static int CompareValues(object a, object b)
+        {
+            bool aNull = a == null || a is DBNull, bNull = b == null || b is DBNull;
+            if (aNull || bNull) return aNull == bNull ? 0 : aNull ? -1 : 1;
+            if (a.GetType() == b.GetType() && a is IComparable) return ((IComparable)a).CompareTo(b);
+            return string.Compare(Convert.ToString(a, CultureInfo.CurrentCulture), Convert.ToString(b, CultureInfo.CurrentCulture), StringComparison.CurrentCulture);
+        }
+
+        /// <summary>Writes the columns' order, widths and visibility as XML to a file.</summary>
+        public void SaveLayoutToXml(string xmlFile)
+        {
+            using (Stream stream = File.Create(xmlFile)) SaveLayoutToStream(stream);
+        }
+
+        /// <summary>Writes the columns' order, widths and visibility as XML to a stream.</summary>
+        public void SaveLayoutToStream(Stream stream)
+        {
+            new XElement("Layout", Columns.Select(c => new XElement("Column",
+                new XAttribute("Name", c.Name ?? string.Empty), new XAttribute("FieldName", c.FieldName),
+                new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width)))).Save(stream);
+        }
+
+        /// <summary>Reads the columns' order, widths and visibility from an XML file.</summary>
+        public void RestoreLayoutFromXml(string xmlFile)
+        {
+            using (Stream stream = File.OpenRead(xmlFile)) RestoreLayoutFromStream(stream);
+        }
+
+        /// <summary>Reads the columns' order, widths and visibility from a stream written by SaveLayoutToStream.</summary>
+        public void RestoreLayoutFromStream(Stream stream)
+        {
+            XElement layout = XElement.Load(stream);
+            BeginUpdate();
+            try
+            {
+                foreach (XElement saved in layout.Elements("Column"))
+                {
+                    string name = (string)saved.Attribute("Name");
+                    GridColumn column = Columns.FirstOrDefault(c => !string.IsNullOrEmpty(name) && c.Name == name)
+                        ?? Columns.ColumnByFieldName((string)saved.Attribute("FieldName"));
+                    if (column == null) continue;
+                    column.Width = (int)saved.Attribute("Width");
+                    column.VisibleIndex = (int)saved.Attribute("VisibleIndex");
+                }
+            }
+            finally { EndUpdate(); }
+        }
+
+        #endregion
+
         internal void SetFocus(int rowHandle, GridColumn column)
         {
             int previousRow = focusedRowHandle;
@@ -222,16 +330,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previousColumn, column));
         }
 
-        private object GetListValue(int rowHandle, GridColumn column)
+        private object GetListValue(int listIndex, GridColumn column)
         {
-            if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
+            if (column.UnboundType != UnboundColumnType.Bound)
             {
-                var e = new CustomColumnDataEventArgs(column, rowHandle, null, true);
+                var e = new CustomColumnDataEventArgs(column, listIndex, null, true);
                 OnCustomUnboundColumnData(e);
                 return e.Value;
             }
             PropertyDescriptor field = FindField(column.FieldName);
-            return field != null ? field.GetValue(rows[rowHandle]) : null;
+            return field != null ? field.GetValue(rows[listIndex]) : null;
         }
 
         /// <summary>Raises CustomUnboundColumnData.</summary>
@@ -245,12 +353,44 @@ namespace DevExpress.XtraGrid.Views.Base
             return fields != null && !string.IsNullOrEmpty(name) ? fields.Find(name, true) : null;
         }
 
+        private static Type UnboundValueType(UnboundColumnType type)
+        {
+            switch (type)
+            {
+                case UnboundColumnType.Integer: return typeof(int);
+                case UnboundColumnType.Decimal: return typeof(decimal);
+                case UnboundColumnType.DateTime: return typeof(DateTime);
+                case UnboundColumnType.Boolean: return typeof(bool);
+                case UnboundColumnType.String: return typeof(string);
+                default: return typeof(object);
+            }
+        }
+
+        private static object ConvertTo(object value, Type type)
+        {
+            if (value == null || value is DBNull) return value;
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target.IsInstanceOfType(value)) return value;
+            if (value is string && string.IsNullOrEmpty((string)value) && target != typeof(string)) return null;
+            try { return Convert.ChangeType(value, target, CultureInfo.CurrentCulture); }
+            catch (FormatException) { return value; }
+            catch (InvalidCastException) { return value; }
+        }
+
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
-                fields = ListBindingHelper.GetListItemProperties(rows);
+                fields = ReadFields(rows);
+            Sort();
             if (!IsLocked && IsShown) GridControl.ShowRows();
+        }
+
+        private static PropertyDescriptorCollection ReadFields(IList list)
+        {
+            if (list == null) return null;
+            var typed = list as ITypedList;
+            return typed != null ? typed.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
         }
 
         private static IList ResolveList(object source)

@@ -1,0 +1,236 @@
+// Stand-in for DevExpress (DevExpress.XtraPrinting), which no package registry serves here.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid;
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>Keeps the links to print and the default page settings.</summary>
+    public class PrintingSystem : Component, ISupportInitialize
+    {
+        /// <summary>Creates the printing system.</summary>
+        public PrintingSystem()
+        {
+            Links = new LinkCollection();
+            PageSettings = new XtraPageSettings();
+        }
+
+        /// <summary>Creates the printing system in a container.</summary>
+        public PrintingSystem(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
+        /// <summary>The links.</summary>
+        public LinkCollection Links { get; private set; }
+
+        /// <summary>Default page settings.</summary>
+        public XtraPageSettings PageSettings { get; private set; }
+
+        void ISupportInitialize.BeginInit() { }
+
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>The links of a printing system.</summary>
+    public class LinkCollection : ItemCollection<object>
+    {
+    }
+
+    /// <summary>Page settings.</summary>
+    public class XtraPageSettings
+    {
+        /// <summary>Paper size.</summary>
+        public PaperKind PaperKind { get; set; } = PaperKind.A4;
+
+        /// <summary>Landscape orientation.</summary>
+        public bool Landscape { get; set; }
+    }
+
+    /// <summary>
+    /// Prints a component through Windows Forms' printing: a GridControl as a table of its captions and
+    /// cell texts, any other control as its picture.
+    /// </summary>
+    public class PrintableComponentLink : Component
+    {
+        private PrintingSystem printingSystem;
+
+        /// <summary>Creates the link.</summary>
+        public PrintableComponentLink()
+        {
+            ImageCollection = new ImageCollection();
+            PaperKind = PaperKind.A4;
+        }
+
+        /// <summary>Creates the link in a container.</summary>
+        public PrintableComponentLink(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
+        /// <summary>Creates the link and adds it to a printing system.</summary>
+        public PrintableComponentLink(PrintingSystem printingSystem) : this()
+        {
+            PrintingSystem = printingSystem;
+            if (printingSystem != null)
+            {
+                printingSystem.Links.Add(this);
+                PaperKind = printingSystem.PageSettings.PaperKind;
+                Landscape = printingSystem.PageSettings.Landscape;
+            }
+        }
+
+        /// <summary>The component printed.</summary>
+        public IComponent Component { get; set; }
+
+        /// <summary>Images used by the link.</summary>
+        public ImageCollection ImageCollection { get; private set; }
+
+        /// <summary>Landscape orientation.</summary>
+        public bool Landscape { get; set; }
+
+        /// <summary>Paper size.</summary>
+        public PaperKind PaperKind { get; set; }
+
+        /// <summary>The printing system of the link.</summary>
+        public PrintingSystem PrintingSystem
+        {
+            get { return printingSystem; }
+            set { printingSystem = value; }
+        }
+
+        /// <summary>The printing system of the link.</summary>
+        public PrintingSystem PrintingSystemBase
+        {
+            get { return printingSystem; }
+            set { printingSystem = value; }
+        }
+
+        /// <summary>Shows the print preview; the paper chosen there is kept.</summary>
+        public void ShowPreviewDialog()
+        {
+            using (PrintDocument document = CreateDocument())
+            using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
+            {
+                dialog.ShowDialog();
+                ReadBack(document);
+            }
+        }
+
+        /// <summary>Shows the print dialog and prints when it is confirmed; the paper chosen there is kept.</summary>
+        public void PrintDlg()
+        {
+            using (PrintDocument document = CreateDocument())
+            using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK) document.Print();
+                ReadBack(document);
+            }
+        }
+
+        private void ReadBack(PrintDocument document)
+        {
+            Landscape = document.DefaultPageSettings.Landscape;
+            if (document.DefaultPageSettings.PaperSize != null) PaperKind = document.DefaultPageSettings.PaperSize.Kind;
+        }
+
+        private PrintDocument CreateDocument()
+        {
+            var document = new PrintDocument();
+            document.DefaultPageSettings.Landscape = Landscape;
+            foreach (PaperSize size in document.PrinterSettings.PaperSizes)
+                if (size.Kind == PaperKind) { document.DefaultPageSettings.PaperSize = size; break; }
+            var grid = Component as GridControl;
+            List<string[]> lines = grid != null ? grid.ExportLines(false) : new List<string[]>();
+            int next = 1;
+            document.BeginPrint += delegate { next = 1; };
+            document.PrintPage += (s, e) =>
+            {
+                if (grid == null) { PrintPicture(e); return; }
+                next = PrintTable(e, lines, next);
+            };
+            return document;
+        }
+
+        private void PrintPicture(PrintPageEventArgs e)
+        {
+            var control = Component as Control;
+            if (control != null && control.Width > 0 && control.Height > 0)
+                using (var picture = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(picture, new Rectangle(Point.Empty, control.Size));
+                    float scale = Math.Min(1f, Math.Min(e.MarginBounds.Width / (float)picture.Width, e.MarginBounds.Height / (float)picture.Height));
+                    e.Graphics.DrawImage(picture, e.MarginBounds.X, e.MarginBounds.Y, picture.Width * scale, picture.Height * scale);
+                }
+            e.HasMorePages = false;
+        }
+
+        /// <summary>Prints the captions and the rows from a row on; returns the row to go on with.</summary>
+        private static int PrintTable(PrintPageEventArgs e, List<string[]> lines, int next)
+        {
+            if (lines.Count == 0) { e.HasMorePages = false; return next; }
+            using (var font = new Font(FontFamily.GenericSansSerif, 8f))
+            using (var bold = new Font(font, FontStyle.Bold))
+            {
+                int columns = lines[0].Length;
+                float[] widths = new float[columns];
+                foreach (string[] line in lines.Take(200))
+                    for (int i = 0; i < columns; i++)
+                        widths[i] = Math.Max(widths[i], Math.Min(250f, e.Graphics.MeasureString(line[i], font).Width + 6));
+                float scale = Math.Min(1f, e.MarginBounds.Width / Math.Max(1f, widths.Sum()));
+                float height = font.GetHeight(e.Graphics) + 4;
+                float y = e.MarginBounds.Top;
+                DrawLine(e.Graphics, lines[0], widths, scale, e.MarginBounds.Left, y, height, bold);
+                y += height;
+                while (next < lines.Count && y + height <= e.MarginBounds.Bottom)
+                {
+                    DrawLine(e.Graphics, lines[next++], widths, scale, e.MarginBounds.Left, y, height, font);
+                    y += height;
+                }
+            }
+            e.HasMorePages = next < lines.Count;
+            return next;
+        }
+
+        private static void DrawLine(Graphics g, string[] line, float[] widths, float scale, float x, float y, float height, Font font)
+        {
+            for (int i = 0; i < line.Length; i++)
+            {
+                var cell = new RectangleF(x, y, widths[i] * scale, height);
+                g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
+                g.DrawString(line[i], font, Brushes.Black, RectangleF.Inflate(cell, -2, -1), new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
+                x += cell.Width;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Export
+{
+    /// <summary>Names the namespace that the code imports; it holds nothing the code uses.</summary>
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace DevExpress.XtraPrintingLinks
+{
+    /// <summary>Names the namespace that the code imports; it holds nothing the code uses.</summary>
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace DevExpress.XtraExport
+{
+    /// <summary>Names the namespace that the code imports; it holds nothing the code uses.</summary>
+    internal static class NamespaceMarker
+    {
+    }
+}
