@@ -196,6 +196,13 @@ namespace DevExpress.XtraBars
             if (menu != null) menu.Close();
         }
 
+        /// <summary>Disposes the menu with its hosted controls.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && menu != null) menu.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>Adds the menu's items.</summary>
         internal virtual void FillMenu(ContextMenuStrip menu)
         {

@@ -231,6 +231,7 @@ namespace DevExpress.XtraTreeList
         {
             if (!optionsBehavior.Editable || FocusedNode == null) return;
             LabelEdit = true;
+            Focus();
             FocusedNode.BeginEdit();
         }
 

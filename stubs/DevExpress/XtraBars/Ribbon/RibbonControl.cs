@@ -187,7 +187,7 @@ namespace DevExpress.XtraBars.Ribbon
             PopupMenu menu = ApplicationButtonDropDownControl as PopupMenu;
             if (menu != null)
             {
-                ToolStripButton appButton = new ToolStripButton(ApplicationIcon);
+                ToolStripButton appButton = new ToolStripButton(ApplicationIcon == null ? "Menü" : null, ApplicationIcon);
                 appButton.Click += delegate
                 {
                     menu.ShowPopup(toolStrip.PointToScreen(new Point(appButton.Bounds.Left, appButton.Bounds.Bottom)));
@@ -195,14 +195,14 @@ namespace DevExpress.XtraBars.Ribbon
                 toolStrip.Items.Add(appButton);
             }
             BarItemLinkCollection.Fill(toolStrip.Items, toolbar.ItemLinks, false);
-            foreach (ToolStripItem item in toolStrip.Items) item.DisplayStyle = ToolStripItemDisplayStyle.Image;
             foreach (LinkPersistInfo link in pageHeaderItemLinks)
             {
                 ToolStripItem item = link.Item.CreateView(false);
-                item.DisplayStyle = ToolStripItemDisplayStyle.Image;
                 item.Alignment = ToolStripItemAlignment.Right;
                 toolStrip.Items.Add(item);
             }
+            foreach (ToolStripItem item in toolStrip.Items)
+                if (item.Image != null) item.DisplayStyle = ToolStripItemDisplayStyle.Image;
             foreach (RibbonPage page in pages)
             {
                 page.TabPage = new TabPage(page.Text);
