@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -97,6 +98,25 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; }
     }
 
+    /// <summary>Colours of the parts of a tree list.</summary>
+    public class TreeListAppearanceCollection
+    {
+        private readonly AppearanceObject empty = new AppearanceObject();
+        private readonly AppearanceObject row = new AppearanceObject();
+
+        /// <summary>The area without nodes.</summary>
+        public AppearanceObject Empty
+        {
+            get { return empty; }
+        }
+
+        /// <summary>The rows.</summary>
+        public AppearanceObject Row
+        {
+            get { return row; }
+        }
+    }
+
     /// <summary>The columns of a tree list.</summary>
     public class TreeListColumnCollection : List<TreeListColumn> { }
 
@@ -131,6 +151,7 @@ namespace DevExpress.XtraTreeList
     /// <summary>A tree of the rows of its data source: a row whose parent field holds another row's key hangs below that row.</summary>
     public class TreeList : TreeView, ISupportInitialize
     {
+        private readonly TreeListAppearanceCollection appearance = new TreeListAppearanceCollection();
         private readonly TreeListColumnCollection columns = new TreeListColumnCollection();
         private readonly TreeListOptionsBehavior optionsBehavior = new TreeListOptionsBehavior();
         private readonly TreeListOptionsView optionsView = new TreeListOptionsView();
@@ -149,6 +170,12 @@ namespace DevExpress.XtraTreeList
             HideSelection = false;
             KeyFieldName = "ID";
             ParentFieldName = "ParentID";
+        }
+
+        /// <summary>Colours of the parts; kept, not painted.</summary>
+        public TreeListAppearanceCollection Appearance
+        {
+            get { return appearance; }
         }
 
         /// <summary>The columns.</summary>
