@@ -14,11 +14,16 @@ namespace DevExpress.XtraEditors
     {
         private bool syncing;
         private int lastIndex = -1;
+        private bool mouseClicked;
 
         /// <summary>Creates the editor.</summary>
         public ComboBoxEdit()
         {
             Combo.SelectedIndexChanged += delegate { OnInnerSelectedIndexChanged(); };
+            // Mono's ComboBox raises Click but never MouseClick: a click without one raises it at mouse-up.
+            Combo.MouseDown += delegate { mouseClicked = false; };
+            Combo.MouseClick += delegate { mouseClicked = true; };
+            Combo.MouseUp += (s, e) => { if (!mouseClicked) OnMouseClick(e); };
         }
 
         /// <summary>Raised when the selected index changes.</summary>
