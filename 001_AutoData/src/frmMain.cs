@@ -828,9 +828,10 @@ select @sSql
                 }
                 else if (_DBField[i, 1] == Common.DBFieldType.Bit.ToString().ToLower())
                 {
-                    // Yields 0 or 1.
+                    // Yields 0 or 1, passed as "False" or "True": the bulk copy converts a
+                    // string to bit only in that form.
                     iIndex = rm.Next(0, 2);
-                    objColValue = iIndex.ToString();
+                    objColValue = (iIndex == 1).ToString();
 
                 }
                 else if (_DBField[i, 1] == Common.DBFieldType.Varchar.ToString().ToLower() || _DBField[i, 1] == Common.DBFieldType.NVarchar.ToString().ToLower())
