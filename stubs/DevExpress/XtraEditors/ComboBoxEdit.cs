@@ -120,6 +120,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        protected override object ValueOfText()
+        {
+            object item = Combo.SelectedItem;
+            return item != null && Combo.Text == Combo.GetItemText(item) ? item : base.ValueOfText();
+        }
+
         private bool SameItems()
         {
             if (Combo.Items.Count != Properties.Items.Count) return false;

@@ -59,8 +59,14 @@ namespace DevExpress.XtraEditors
 
         protected override void OnInnerTextChanged()
         {
-            if (!settingText) SetEditValue(Text);
+            if (!settingText) SetEditValue(ValueOfText());
             base.OnInnerTextChanged();
+        }
+
+        /// <summary>The edit value the shown text stands for.</summary>
+        protected virtual object ValueOfText()
+        {
+            return Text;
         }
     }
 

@@ -112,21 +112,30 @@ namespace DevExpress.XtraPrinting
             set { printingSystem = value; }
         }
 
-        /// <summary>Shows the print preview; the paper chosen there is kept.</summary>
+        /// <summary>Shows the print preview; the paper chosen there is kept. Without a printer the pages are shown as pictures.</summary>
         public void ShowPreviewDialog()
         {
-            using (PrintDocument document = CreateDocument())
-            using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
+            PrintPageEventHandler printPage;
+            using (PrintDocument document = CreateDocument(out printPage))
             {
-                dialog.ShowDialog();
-                ReadBack(document);
+                if (PrinterSettings.InstalledPrinters.Count == 0)
+                {
+                    ShowPages(document, printPage);
+                    return;
+                }
+                using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
+                {
+                    dialog.ShowDialog();
+                    ReadBack(document);
+                }
             }
         }
 
         /// <summary>Shows the print dialog and prints when it is confirmed; the paper chosen there is kept.</summary>
         public void PrintDlg()
         {
-            using (PrintDocument document = CreateDocument())
+            PrintPageEventHandler printPage;
+            using (PrintDocument document = CreateDocument(out printPage))
             using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
             {
                 if (dialog.ShowDialog() == DialogResult.OK) document.Print();
@@ -140,22 +149,54 @@ namespace DevExpress.XtraPrinting
             if (document.DefaultPageSettings.PaperSize != null) PaperKind = document.DefaultPageSettings.PaperSize.Kind;
         }
 
-        private PrintDocument CreateDocument()
+        private PrintDocument CreateDocument(out PrintPageEventHandler printPage)
         {
             var document = new PrintDocument();
             document.DefaultPageSettings.Landscape = Landscape;
-            foreach (PaperSize size in document.PrinterSettings.PaperSizes)
-                if (size.Kind == PaperKind) { document.DefaultPageSettings.PaperSize = size; break; }
+            try
+            {
+                foreach (PaperSize size in document.PrinterSettings.PaperSizes)
+                    if (size.Kind == PaperKind) { document.DefaultPageSettings.PaperSize = size; break; }
+            }
+            catch (InvalidPrinterException)
+            {
+                // No printer here: the pages are laid out on A4.
+            }
             var grid = Component as GridControl;
             List<string[]> lines = grid != null ? grid.ExportLines(false) : new List<string[]>();
             int next = 1;
             document.BeginPrint += delegate { next = 1; };
-            document.PrintPage += (s, e) =>
+            printPage = (s, e) =>
             {
                 if (grid == null) { PrintPicture(e); return; }
                 next = PrintTable(e, lines, next);
             };
+            document.PrintPage += printPage;
             return document;
+        }
+
+        /// <summary>Draws the pages on A4 pictures (100 dots per inch) and shows them in a window.</summary>
+        private void ShowPages(PrintDocument document, PrintPageEventHandler printPage)
+        {
+            Size page = Landscape ? new Size(1169, 827) : new Size(827, 1169);
+            var margins = new Rectangle(100, 100, page.Width - 200, page.Height - 200);
+            var form = new Form { Text = "Druckvorschau", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent };
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
+            form.Controls.Add(pages);
+            bool more = true;
+            for (int count = 0; more && count < 500; count++)
+            {
+                var picture = new Bitmap(page.Width, page.Height);
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.White);
+                    var e = new PrintPageEventArgs(g, margins, new Rectangle(Point.Empty, page), document.DefaultPageSettings);
+                    printPage(document, e);
+                    more = e.HasMorePages;
+                }
+                pages.Controls.Add(new PictureBox { Image = picture, Size = page, Margin = new Padding(10) });
+            }
+            using (form) form.ShowDialog();
         }
 
         private void PrintPicture(PrintPageEventArgs e)
@@ -180,9 +221,9 @@ namespace DevExpress.XtraPrinting
             {
                 int columns = lines[0].Length;
                 float[] widths = new float[columns];
-                foreach (string[] line in lines.Take(200))
+                for (int row = 0; row < Math.Min(lines.Count, 200); row++)
                     for (int i = 0; i < columns; i++)
-                        widths[i] = Math.Max(widths[i], Math.Min(250f, e.Graphics.MeasureString(line[i], font).Width + 6));
+                        widths[i] = Math.Max(widths[i], Math.Min(250f, e.Graphics.MeasureString(lines[row][i], row == 0 ? bold : font).Width + 6));
                 float scale = Math.Min(1f, e.MarginBounds.Width / Math.Max(1f, widths.Sum()));
                 float height = font.GetHeight(e.Graphics) + 4;
                 float y = e.MarginBounds.Top;
