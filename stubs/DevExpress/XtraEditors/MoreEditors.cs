@@ -158,20 +158,45 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list of items with check boxes.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
     {
+        private object dataSource;
+
         /// <summary>How items are selected (the check boxes are what counts).</summary>
         public new SelectionMode SelectionMode { get; set; }
+
+        /// <summary>The items shown, taken over at once (also before the control is on a form).</summary>
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Items.Clear();
+                var items = ListBindingHelper.GetList(value) as System.Collections.IEnumerable;
+                if (items != null) foreach (object item in items) Items.Add(item);
+            }
+        }
+
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
 
     /// <summary>A list of items.</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
 
     /// <summary>A group box with a caption.</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
 
     /// <summary>A splitter between docked controls.</summary>

@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid
             grid.KeyDown += (s, e) => OnKeyDown(e);
             footer = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false };
             footer.Paint += OnFooterPaint;
+            grid.Paint += OnGridPaint;
             Controls.Add(grid);
             Controls.Add(footer);
             ViewCollection = new ItemCollection<BaseView>();
@@ -102,6 +103,13 @@ namespace DevExpress.XtraGrid
                 dataSource = value;
                 RefreshDataSource();
             }
+        }
+
+        /// <summary>Image drawn in the empty area below the rows.</summary>
+        public override Image BackgroundImage
+        {
+            get { return base.BackgroundImage; }
+            set { base.BackgroundImage = value; grid.Invalidate(); }
         }
 
         /// <summary>Reads the data source again.</summary>
@@ -197,6 +205,8 @@ namespace DevExpress.XtraGrid
             grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             grid.ColumnHeadersHeight = view.ColumnPanelRowHeight > 0 ? view.ColumnPanelRowHeight : 23;
             grid.RowTemplate.Height = view.RowHeight > 0 ? view.RowHeight : 22;
+            grid.ColumnHeadersDefaultCellStyle.WrapMode = view.ColumnPanelRowHeight > 0 ? DataGridViewTriState.True : DataGridViewTriState.False;
+            grid.DefaultCellStyle.WrapMode = view.RowHeight > 0 ? DataGridViewTriState.True : DataGridViewTriState.False;
             grid.CellBorderStyle = view.OptionsView.ShowHorzLines && view.OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single
                 : view.OptionsView.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal
                 : view.OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
@@ -420,6 +430,20 @@ namespace DevExpress.XtraGrid
             }
             view.RaiseShowGridMenu(args);
             if (args.Allow && args.Menu != null && !args.Menu.IsShown) args.Menu.Show(point);
+        }
+
+        private void OnGridPaint(object sender, PaintEventArgs e)
+        {
+            Image image = BackgroundImage;
+            if (image == null) return;
+            int top = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
+            int last = grid.Rows.GetLastRow(DataGridViewElementStates.Displayed);
+            if (last >= 0) top = grid.GetRowDisplayRectangle(last, false).Bottom;
+            var empty = new Rectangle(0, top, grid.ClientSize.Width, grid.ClientSize.Height - top);
+            if (empty.Height <= 0) return;
+            e.Graphics.SetClip(empty);
+            e.Graphics.DrawImage(image, 0, 0, image.Width, image.Height);
+            e.Graphics.ResetClip();
         }
 
         private void OnFooterPaint(object sender, PaintEventArgs e)
