@@ -162,6 +162,8 @@ namespace DevExpress.XtraGrid
         {
             ColumnView view = View;
             var gridView = view as GridView;
+            int keepRow = view != null ? view.FocusedRowHandle : InvalidRowHandle;
+            GridColumn keepColumn = view != null ? view.FocusedColumn : null;
             showing = true;
             try
             {
@@ -193,6 +195,12 @@ namespace DevExpress.XtraGrid
                 if (grid.Columns.Count > 0) grid.RowCount = view.RowCount;
             }
             finally { showing = false; }
+            if (gridView != null && gridView.BestFitPending)
+            {
+                gridView.BestFitPending = false;
+                BestFit();
+            }
+            if (view != null && view.IsValidRowHandle(keepRow)) ShowFocus(keepRow, keepColumn);
             footer.Invalidate();
             SyncFocus();
         }

@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Whether updates are held back.</summary>
-        protected bool IsLocked
+        protected internal bool IsLocked
         {
             get { return lockCount > 0; }
         }

@@ -28,6 +28,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private GridColumn sortColumn;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn;
+        private bool layoutPending;
 
         /// <summary>Creates the view with no columns.</summary>
         public ColumnView()
@@ -200,26 +201,33 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndUpdate(); }
         }
 
-        /// <summary>Reads the control's data source again; columns made automatically follow the new fields.</summary>
+        /// <summary>
+        /// Reads the control's data source again. A new source replaces columns made automatically by its fields;
+        /// the same source with unchanged columns only shows its rows again, keeping the focused cell.
+        /// </summary>
         public override void RefreshData()
         {
             IList newRows = GridControl != null ? ResolveList(GridControl.DataSource) : null;
+            bool newSource = !ReferenceEquals(newRows, rows);
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             boundList = newRows as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
             rows = newRows;
             fields = ReadFields(rows);
             Sort();
-            if (rows != null && OptionsBehavior.AutoPopulateColumns && (Columns.Count == 0 || Columns.All(c => c.AutoCreated)))
+            if (rows != null && OptionsBehavior.AutoPopulateColumns && (Columns.Count == 0 || (newSource && Columns.All(c => c.AutoCreated))))
                 PopulateColumns();
-            else
+            else if (newSource || layoutPending)
                 LayoutChanged();
+            else if (!IsLocked && IsShown)
+                GridControl.ShowRows();
         }
 
-        /// <summary>Shows changed columns or settings.</summary>
+        /// <summary>Shows changed columns or settings (after EndUpdate when updates are held back).</summary>
         public override void LayoutChanged()
         {
-            if (!IsLocked && IsShown) GridControl.ShowView();
+            layoutPending = IsLocked || !IsShown;
+            if (!layoutPending) GridControl.ShowView();
             if (!IsValidRowHandle(focusedRowHandle) && focusedRowHandle != GridControl.InvalidRowHandle)
                 SetFocus(GridControl.InvalidRowHandle, focusedColumn);
         }

@@ -97,8 +97,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Sets each shown column's width to fit its caption and cells.</summary>
         public void BestFitColumns()
         {
-            if (IsShown) GridControl.BestFit();
+            if (IsLocked) BestFitPending = true;
+            else if (IsShown) GridControl.BestFit();
         }
+
+        /// <summary>BestFitColumns was called while updates were held back.</summary>
+        internal bool BestFitPending { get; set; }
 
         /// <summary>Removes the grouping (rows are never grouped by this view).</summary>
         public void ClearGrouping()
