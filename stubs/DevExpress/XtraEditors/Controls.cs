@@ -87,6 +87,15 @@ namespace DevExpress.XtraEditors
     /// <summary>A user control.</summary>
     public class XtraUserControl : UserControl
     {
+        /// <summary>Creates the control.</summary>
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate { Appearance.ApplyTo(this); };
+        }
+
+        /// <summary>Colours and font of the control.</summary>
+        public AppearanceObject Appearance { get; private set; }
     }
 
     /// <summary>Message boxes over Windows Forms' MessageBox.</summary>
