@@ -117,10 +117,11 @@ namespace DevExpress.XtraEditors
             OnTextChanged(EventArgs.Empty);
         }
 
+        /// <summary>Passes the focus on to the hosted control, whose GotFocus is raised as the editor's.</summary>
         protected override void OnGotFocus(EventArgs e)
         {
-            if (!InnerControl.Focused && InnerControl.CanFocus) InnerControl.Focus();
-            base.OnGotFocus(e);
+            if (InnerControl.Focused || !InnerControl.CanFocus) base.OnGotFocus(e);
+            else InnerControl.Focus();
         }
     }
 }
