@@ -157,12 +157,12 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
                     {
                         if (parentKategorienId != Guid.Empty)
                         {
-                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("UPDATE OptionsKategorien SET Bezeichnung={1}, ElternKategorienId={2} WHERE KategorienId={0}",
+                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("UPDATE OptionsKategorien SET Bezeichnung={1}, ElternKategorieId={2} WHERE KategorienId={0}",
                                                     kategorienId, name, parentKategorienId);
                         }
                         else
                         {
-                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("UPDATE OptionsKategorien SET Bezeichnung={1}, ElternKategorienId=NULL WHERE KategorienId={0}",
+                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("UPDATE OptionsKategorien SET Bezeichnung={1}, ElternKategorieId=NULL WHERE KategorienId={0}",
                                                     kategorienId, name);
                         }
                     }
@@ -170,7 +170,7 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
                     {
                         if (parentKategorienId != Guid.Empty)
                         {
-                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("INSERT INTO OptionsKategorien (KategorienId, Bezeichnung, ElternKategorienId) VALUES ({0},{1},{2})",
+                            DalHerkulesSys.Instance.DataAccessLayer.ExecuteCommand("INSERT INTO OptionsKategorien (KategorienId, Bezeichnung, ElternKategorieId) VALUES ({0},{1},{2})",
                                                     kategorienId, name, parentKategorienId);
                         }
                         else
@@ -1309,7 +1309,7 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
         #region Terminals
 
         [Obfuscation(Exclude = true)]
-        public static Boolean WriteTerminal(Guid terminalId, String name, String beschreibung)
+        public static Boolean WriteTerminal(Guid terminalId, String name, String beschreibung, Guid filialenId)
         {
             if (Instance.DataAccessLayer != null)
             {
@@ -1319,13 +1319,13 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
 
                     if (isExists)
                     {
-                        Instance.DataAccessLayer.ExecuteCommand("UPDATE Terminals SET Bezeichnung={1}, Beschreibung={2} WHERE TerminalId={0}",
-                                                                terminalId, name, beschreibung);
+                        Instance.DataAccessLayer.ExecuteCommand("UPDATE Terminals SET Bezeichnung={1}, Beschreibung={2}, FilialenId={3} WHERE TerminalId={0}",
+                                                                terminalId, name, beschreibung, filialenId);
                     }
                     else
                     {
-                        Instance.DataAccessLayer.ExecuteCommand("INSERT INTO Terminals (TerminalId, Bezeichnung, Beschreibung) VALUES ({0},{1},{2})",
-                            terminalId, name, beschreibung);
+                        Instance.DataAccessLayer.ExecuteCommand("INSERT INTO Terminals (TerminalId, Bezeichnung, Beschreibung, FilialenId) VALUES ({0},{1},{2},{3})",
+                            terminalId, name, beschreibung, filialenId);
                     }
 
                     return true;
@@ -1451,7 +1451,7 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
             {
                 _ObjectTrackingEnabled = value;
 
-                if (DataAccessLayer == null)
+                if (DataAccessLayer != null)
                 {
                     DataAccessLayer.ObjectTrackingEnabled = _ObjectTrackingEnabled;
                 }
