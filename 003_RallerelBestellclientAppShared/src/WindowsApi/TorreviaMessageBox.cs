@@ -173,6 +173,8 @@ namespace Rallerel.Bestellclient.App.Shared.WindowsApi
                     return MessageBoxIcon.Hand;
                 case TorreviaMessageBoxIcon.Warning:
                     return MessageBoxIcon.Exclamation;
+                case TorreviaMessageBoxIcon.Question:
+                    return MessageBoxIcon.Question;
                 default:
                     return MessageBoxIcon.None;
             }

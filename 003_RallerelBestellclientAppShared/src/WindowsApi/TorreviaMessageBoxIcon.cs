@@ -14,6 +14,7 @@ namespace Rallerel.Bestellclient.App.Shared.WindowsApi
         /// Kept distinct from Error, unlike MessageBoxIcon where both share a value.
         /// </summary>
         Stop = 3,
-        Warning = 4
+        Warning = 4,
+        Question = 5
     }
 }

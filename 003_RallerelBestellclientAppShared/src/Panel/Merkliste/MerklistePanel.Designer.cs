@@ -265,7 +265,7 @@ namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
             // 
             // merklistenEntryBindingSource
             // 
-            this.merklistenEntryBindingSource.DataSource = typeof(Rallerel.Bestellclient.App.Shared.MerklistenEntry);
+            this.merklistenEntryBindingSource.DataSource = typeof(Rallerel.Bestellclient.App.Shared.Panel.Merkliste.MerklistenEntry);
             // 
             // ilTreeImages
             // 
@@ -281,7 +281,7 @@ namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
             this.loadArtikelDataBackgroundWorker.Control = this.treeList1;
             this.loadArtikelDataBackgroundWorker.Properties.CanCancelOperation = true;
             this.loadArtikelDataBackgroundWorker.Properties.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
-            this.loadArtikelDataBackgroundWorker.Properties.ProgresBarType = Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay.ProgresBarType.Proceeding;
+            this.loadArtikelDataBackgroundWorker.Properties.ProgresBarType = Rallerel.Bestellclient.App.Shared.ProgresBarType.Proceeding;
             this.loadArtikelDataBackgroundWorker.Properties.StatusText = "Artikeldaten werden abgerufen";
             this.loadArtikelDataBackgroundWorker.WorkerReportsProgress = true;
             this.loadArtikelDataBackgroundWorker.WorkerSupportsCancellation = true;

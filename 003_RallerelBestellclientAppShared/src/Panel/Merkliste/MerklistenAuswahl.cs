@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Rallerel.Bestellclient.App.Shared.Properties;
 
 namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
 {

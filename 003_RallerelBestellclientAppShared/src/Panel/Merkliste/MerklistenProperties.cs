@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Rallerel.Bestellclient.App.Shared.Properties;
 using Rallerel.Bestellclient.App.Shared.Orm;
 
 namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
