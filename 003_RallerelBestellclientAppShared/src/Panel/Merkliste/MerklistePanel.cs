@@ -230,9 +230,9 @@ namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
         private void RenameEntry(TreeListNode node)
         {
             // Nur wenn ein aktualisierbarer Eintrag oder eine beliebige Merkliste markiert ist.
-            if (this.treeList1.FocusedNode != null)
+            if (node != null)
             {
-                MerklistenEntry mnLager = this.MerklistenEintraege[this.treeList1.FocusedNode.Id];
+                MerklistenEntry mnLager = this.MerklistenEintraege[node.Id];
 
                 if (mnLager.Id != MerklistenEntry.PlanerBezogen.Id && mnLager.Id != MerklistenEntry.PlanerLos.Id)
                 {
