@@ -290,8 +290,8 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
                 IKundendaten kunden;
                 if (BestellungenSpreadSheeet.IsTwisted)
                 {
-                    art = Artikel[gridViewSpread.GetDataSourceRowIndex(gridViewSpread.FocusedColumn.AbsoluteIndex)].Artikelnummer;
-                    kunden = KundenAdressen[gridViewSpread.FocusedRowHandle];
+                    art = Artikel[gridViewSpread.FocusedColumn.AbsoluteIndex].Artikelnummer;
+                    kunden = KundenAdressen[gridViewSpread.GetDataSourceRowIndex(gridViewSpread.FocusedRowHandle)];
                     menge = BestellungenSpreadSheeet.GetBestellmenge(kunden.KundenId, kunden.FilialId, art);
                 }
                 else

@@ -109,6 +109,27 @@ namespace Rallerel.Tests.BestellclientShared
         }
 
         [Fact]
+        public void Menge_verteilen_in_der_gedrehten_Ansicht()
+        {
+            SpreadSheetData data = new SpreadSheetData();
+            data.IsTwisted = true;
+            data.FilialListe = new List<IKundendaten> { f1, f2 };
+            data.GeneratePositionen(data.FilialListe, new List<IArtikel> { a1, a2, Artikel(13, "Film C", 1m) }, 0);
+            data.SetBestellmenge(100, 1, 13, 6);
+            SpreadSheetBestellerfassung erfassung = new SpreadSheetBestellerfassung();
+            erfassung.SetBestellmenge += delegate { };
+            erfassung.InitGrid(data);
+            GridView view = (GridView)typeof(SpreadSheetBestellerfassung)
+                .GetField("gridViewSpread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(erfassung);
+            view.FocusedRowHandle = 0;
+            view.FocusedColumn = view.Columns[2];
+
+            erfassung.AssignVertikal();
+
+            Assert.Equal(6, data.GetBestellmenge(100, 2, 13));
+        }
+
+        [Fact]
         public void ListSorter_sortiert_nach_Eigenschaft_mit_leeren_Werten_zuletzt()
         {
             FakeArtikel ohne = Artikel(3, "C", 1m);
