@@ -16,10 +16,10 @@ namespace Rallerel.Bestellclient.App.Shared.Orm
         int FilialId { get; }
         string Bezeichnung { get; }
         DateTime? Bestellschluss { get; }
-        decimal EinzelPreis { get; }
-        decimal GesamtPreis { get; }
+        double EinzelPreis { get; }
+        double GesamtPreis { get; }
         double Rabatt { get; }
-        DateTime? Bestelldatum { get; }
+        DateTime Bestelldatum { get; }
         DateTime? Lieferdatum { get; }
         int Liefermenge { get; }
         string LieferscheinNummer { get; }
@@ -30,7 +30,9 @@ namespace Rallerel.Bestellclient.App.Shared.Orm
         int LabelId { get; }
         string Barcode { get; }
         DateTime? VeröffentlichungsDatum { get; }
+        /// <summary>Eigene Kennung der Filiale (aus den lokalen Kundendaten)</summary>
         string EigeneFilialKennung { get; }
+        /// <summary>Eigene Bezeichnung der Filiale (aus den lokalen Kundendaten)</summary>
         string EigeneFilialbezeichnung { get; }
     }
 }
