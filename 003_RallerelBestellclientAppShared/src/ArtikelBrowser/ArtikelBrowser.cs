@@ -94,7 +94,7 @@ namespace Rallerel.Bestellclient.App.Shared
         public bool AllowDelete { get; set; }
 
         /// <summary>Kontextmenü der Liste; der Aufrufer zeigt es an</summary>
-        public PopupMenu ContextMenu { get; set; }
+        public new PopupMenu ContextMenu { get; set; }
 
         /// <summary>Drucksystem für Print</summary>
         public PrintingSystem DxPrintingSystem { get; set; }
