@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Rallerel.Herkules.IErrorSys;
 using System.Windows.Forms;
+using Rallerel.Herkules.SharedInterfaces.GUI;
 
 namespace Rallerel.ErrorSys
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Rallerel.Herkules.SharedInterfaces.GUI;
+using DevExpress.XtraBars.Docking;
 
 namespace Rallerel.Herkules.Kernel.GUI
 {

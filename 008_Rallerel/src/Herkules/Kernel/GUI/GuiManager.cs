@@ -1,7 +1,6 @@
 using System;
 using Rallerel.Herkules.SharedInterfaces.GUI;
 using Rallerel.Herkules.SharedInterfaces.Kernel;
-using mpi.windows.deckingSupport;
 
 
 namespace Rallerel.Herkules.Kernel.GUI
@@ -83,7 +82,7 @@ namespace Rallerel.Herkules.Kernel.GUI
             this.toolBarManager = new ToolBarManager(); 
             this.navPanelManager = new NavPanelManager();
             this.statusBarManager = new StatusBarManager();
-            this.DockPanelManager = new mpi.windows.deckingSupport.DockPanelManager();    
+            this.DockPanelManager = new DockPanelManager();    
         }
         #endregion
 

@@ -272,7 +272,7 @@ namespace Rallerel.Herkules.Kernel.GUI
                 }
 
                 // The flag and button names are used as declared on the shared interfaces.
-                if ((navigateActions & NavigateAction.Previos) == NavigateAction.Previos)
+                if ((navigateActions & NavigateAction.Previus) == NavigateAction.Previus)
                 {
                     if (this.NavigationButtons.PreviusButton != null)
                         this.NavigationButtons.PreviusButton.Enabled = true;

@@ -62,7 +62,7 @@ namespace Rallerel.Herkules.Kernel.Modules
                 sModuleSuffix = value;
             }
         }
-        ModuleType _moduleTypes = ModuleType.tpBase | ModuleType.tpServer;
+        ModuleType _moduleTypes = ModuleType.Default;
         /// <summary>
         /// Gets or sets the module types.
         /// </summary>

@@ -99,15 +99,15 @@ namespace Rallerel.Herkules.Kernel.MostRecentlyUsedTasks
           {
             // Sorting reorders the group's stored list in place, so the order persists until the
             // next sorted call. Any other sorting value returns the current stored order.
-            if (sorting==MRUSTaskortOrder.ByUsageCount)
+            if (sorting==MRUSTaskortOrder.RunCount)
             {
               group.TaskList.Sort(MRUListHelper.MRUTaskRunCountSorter);
             }
-            else if (sorting==MRUSTaskortOrder.ByLastRunTime)
+            else if (sorting==MRUSTaskortOrder.LastRun)
             {
               group.TaskList.Sort(MRUListHelper.MRUTaskLastRunSorter);
             }
-            else if (sorting==MRUSTaskortOrder.ByDisplaytext)
+            else if (sorting==MRUSTaskortOrder.DisplayText)
             {
               group.TaskList.Sort(MRUListHelper.MRUTaskDisplayTextSorter);
             }

@@ -55,10 +55,10 @@ namespace Rallerel.Herkules.Kernel.Options
                   // Computer trigger a reload; Terminal and User messages are ignored here.
                   switch ((OptionType)Enum.Parse(typeof(OptionType),helper.ReadBodyEntry("OptionType")))
                   {
-                     case OptionType.Global :
+                     case OptionType.GlobalOption :
                         LoadDataValues();
                         break;
-                     case OptionType.Computer :
+                     case OptionType.ComputerOption :
                         Guid ComputerId = new Guid(helper.ReadBodyEntry("ComputerId"));
                         // A computer option reloads only on the computer it was changed for.
                         if (ComputerId == Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId)
@@ -95,16 +95,16 @@ namespace Rallerel.Herkules.Kernel.Options
          // ComputerId for computer options.
          switch (optionType)
          {
-            case OptionType.Global :
+            case OptionType.GlobalOption :
                helper.AppendBodyEntry("BranchId",LinkedId);
                break;
-            case OptionType.Computer :
+            case OptionType.ComputerOption :
                helper.AppendBodyEntry("ComputerId",LinkedId);
                break;
-            case OptionType.Terminal :
+            case OptionType.TerminalOption :
                helper.AppendBodyEntry("TerminalId",LinkedId);
                break;
-            case OptionType.User :
+            case OptionType.UserOption :
                helper.AppendBodyEntry("UserId",LinkedId);
                break;
          }

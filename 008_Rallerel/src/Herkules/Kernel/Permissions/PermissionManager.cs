@@ -431,7 +431,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 switch (permissionType)
                 {
-                    case PermissionObjectType.Branch:
+                    case PermissionObjectType.GlobalPermission:
                         if (BranchPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = BranchPermissions.GetById(permissionObjectId);
@@ -455,7 +455,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             BranchPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.Computer:
+                    case PermissionObjectType.ComputerPermission:
                         if (ComputerPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = ComputerPermissions.GetById(permissionObjectId);
@@ -479,7 +479,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             ComputerPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.Terminal:
+                    case PermissionObjectType.TerminalPermission:
                         if (TerminalPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = TerminalPermissions.GetById(permissionObjectId);
@@ -503,7 +503,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             TerminalPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.UserGroup:
+                    case PermissionObjectType.UserGroupPermission:
                         if (UserGroupPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = UserGroupPermissions.GetById(permissionObjectId);
@@ -527,7 +527,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             UserGroupPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.User:
+                    case PermissionObjectType.UserPermission:
                         if (UserPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = UserPermissions.GetById(permissionObjectId);
@@ -753,7 +753,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 UserGroupPermissions = previousUserGroupPermissions;
                 UserPermissions = previousUserPermissions;
                 BranchPermissions = previousBranchPermissions;
-                Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Laden der Rechte", ex);
+                Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Laden der Rechte", ex);
             }
             finally
             {
@@ -810,7 +810,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
             }
             catch (Exception ex)
             {
-                Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Speichern der Rechte", ex);
+                Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Speichern der Rechte", ex);
             }
             finally
             {
@@ -862,7 +862,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         }
                         if (!hasFalseValues)
                         {
-                            Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Speichern einer Rechtekategorie", ex);
+                            Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Speichern einer Rechtekategorie", ex);
                         }
                     }
                 }
@@ -961,12 +961,12 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         PermissionObjectType objectType = (PermissionObjectType)Enum.Parse(typeof(PermissionObjectType), helper.ReadBodyEntry("PermissionObjectType"));
                         switch (objectType)
                         {
-                            case PermissionObjectType.Branch:
+                            case PermissionObjectType.GlobalPermission:
                                 // A branch update reloads for every peer, whatever the branch id,
                                 // because the Branch case reads no id from the body.
                                 LoadDataValues();
                                 break;
-                            case PermissionObjectType.Computer:
+                            case PermissionObjectType.ComputerPermission:
                                 Guid computerId = new Guid(helper.ReadBodyEntry("ComputerId"));
                                 if (computerId == Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId)
                                 {
@@ -997,19 +997,19 @@ namespace Rallerel.Herkules.Kernel.Permissions
             helper.AppendBodyEntry("RightId", rightId);
             switch (objectType)
             {
-                case PermissionObjectType.Branch:
+                case PermissionObjectType.GlobalPermission:
                     helper.AppendBodyEntry("BranchId", objectId);
                     break;
-                case PermissionObjectType.Computer:
+                case PermissionObjectType.ComputerPermission:
                     helper.AppendBodyEntry("ComputerId", objectId);
                     break;
-                case PermissionObjectType.Terminal:
+                case PermissionObjectType.TerminalPermission:
                     helper.AppendBodyEntry("TerminalId", objectId);
                     break;
-                case PermissionObjectType.UserGroup:
+                case PermissionObjectType.UserGroupPermission:
                     helper.AppendBodyEntry("UserGroupId", objectId);
                     break;
-                case PermissionObjectType.User:
+                case PermissionObjectType.UserPermission:
                     helper.AppendBodyEntry("UserId", objectId);
                     break;
                 default:
