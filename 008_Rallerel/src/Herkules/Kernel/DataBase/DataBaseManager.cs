@@ -25,7 +25,7 @@ namespace Rallerel.Herkules.Kernel.DataBase
         public DataBaseManager()
         {
             htDataBaseList = new Hashtable();
-            BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Dal";
+            BasePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Dal");
             DALSuffix = "dll";
         }
 

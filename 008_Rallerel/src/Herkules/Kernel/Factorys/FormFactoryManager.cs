@@ -26,7 +26,7 @@ namespace Rallerel.Herkules.Kernel.Factorys
       public FormFactoryManager()
       {
          // Modules are searched in the Gui subfolder next to the kernel assembly.
-         BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Gui";
+         BasePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Gui");
          LayerSuffix = "dll";
       }
       /// <SUMMARY>

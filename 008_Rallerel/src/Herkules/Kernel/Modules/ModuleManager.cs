@@ -86,7 +86,7 @@ namespace Rallerel.Herkules.Kernel.Modules
         {
             moduleList = new Hashtable();
             // Plug-in libraries are looked for in the Bl subfolder next to the running assembly.
-            BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Bl";
+            BasePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Bl");
             ModuleSuffix = "dll";
         }
         /// <summary>
