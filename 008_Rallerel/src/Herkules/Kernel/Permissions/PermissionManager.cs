@@ -177,7 +177,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 if (userPermissions != null)
                 {
-                    result = userPermissions;
+                    // A copy, so the layers below do not change the user's stored entry.
+                    result = new PermissionSet(this[rightId], userPermissions.Allow, userPermissions.Deny);
                 }
                 // Groups are consulted only while the user layer has not denied. A user Deny
                 // cannot be lifted by group Allow.

@@ -1,0 +1,170 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Rallerel.ErrorSys;
+using Rallerel.Herkules.IErrorSys;
+using Rallerel.Herkules.Kernel;
+using Rallerel.Herkules.Kernel.Network;
+using Rallerel.Herkules.SharedInterfaces.ErrorSys;
+using Rallerel.Herkules.SharedInterfaces.GUI;
+using Rallerel.Herkules.SharedInterfaces.Kernel;
+using Rallerel.Herkules.SharedInterfaces.MostRecentlyUsedTasks;
+using Rallerel.Herkules.SharedInterfaces.Network;
+using Rallerel.Herkules.SharedInterfaces.Permissions;
+using Xunit;
+using K = Rallerel.Herkules.Kernel.Kernel;
+
+namespace Rallerel.Tests.Kernel
+{
+    /// <summary>Jobs of the kernel that need no database; the kernel is one per process, so these run in one collection.</summary>
+    [Collection("Kernel")]
+    public class KernelTests
+    {
+        [Fact]
+        public void KeyDecoderRefusesABlockWhoseCheckCharacterDoesNotMatch()
+        {
+            var decoder = K.Instance.LizenzManager.KeyManager.GetDecoder();
+            Assert.Equal(1, decoder.TestCheckSums("ABCDZ-EFGHZ"));
+        }
+
+        [Fact]
+        public void ExceptionManagerWritesLogAndBugReportAndReturnsTheDialogsAnswer()
+        {
+            var manager = (TorreviaExceptionManager)K.Instance.ExceptionManager;
+            manager.TakeScreenshot = false;
+            manager.LogToEventLog = false;
+            manager.KillAppOnException = false;
+            manager.DisplayDialog = true;
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string[] before = Directory.GetFiles(dir, "*.bug");
+            Type previous = TorreviaExceptionDialogManager.StaticExceptionDialogClassType;
+            TorreviaExceptionDialogManager.StaticExceptionDialogClassType = typeof(AnsweringDialog);
+            try
+            {
+                Exception thrown;
+                try { throw new InvalidOperationException("Testfehler 4711"); }
+                catch (Exception ex) { thrown = ex; }
+
+                Assert.Equal(DialogResult.Retry, manager.ShowException(thrown));
+                Assert.Equal("Testfehler 4711", AnsweringDialog.Last.ErrorText);
+                Assert.Equal("&Abbruch", AnsweringDialog.Last.Button1.Text);
+
+                string log = Directory.GetFiles(dir, "*." + Environment.MachineName + ".ErrorSys.log").Single();
+                Assert.Contains("Testfehler 4711", File.ReadAllText(log));
+                string bug = Directory.GetFiles(dir, "*.bug").Except(before).Single();
+                BugReport report = BugReport.LoadFromXml(bug);
+                Assert.Equal("Testfehler 4711", report.Header.ErrorText);
+                Assert.Contains(report.Callstack.Cast<BugReportCallStackItem>(), c => c.FunctionName.EndsWith(nameof(ExceptionManagerWritesLogAndBugReportAndReturnsTheDialogsAnswer)));
+            }
+            finally
+            {
+                TorreviaExceptionDialogManager.StaticExceptionDialogClassType = previous;
+                foreach (string f in Directory.GetFiles(dir, "*.ErrorSys.log").Concat(Directory.GetFiles(dir, "*.bug").Except(before)))
+                    File.Delete(f);
+            }
+        }
+
+        /// <summary>A dialog that answers with its second button at once.</summary>
+        public class AnsweringDialog : IExceptionDialog
+        {
+            public static AnsweringDialog Last;
+            public string Caption { get; set; }
+            public string ErrorText { get; set; }
+            public string ScopeText { get; set; }
+            public string ActionText { get; set; }
+            public string MoreText { get; set; }
+            public ButtonProperties Button1 { get; set; }
+            public ButtonProperties Button2 { get; set; }
+            public ButtonProperties Button3 { get; set; }
+            public MessageBoxIcon IconIndex { get; set; }
+            public DialogResult ShowException() { Last = this; return Button2.Result; }
+        }
+
+        [Fact]
+        public void NetworkManagerHandsAMessageToItsSubscriberOnLoopback()
+        {
+            var net = (NetworkCommunicationsManager)K.Instance.NetworkCommunicationsManager;
+            int port;
+            using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                port = ((IPEndPoint)s.LocalEndPoint).Port;
+            }
+            NetworkMessage received = null;
+            var arrived = new ManualResetEvent(false);
+            MessageRecievedEventHandler handler = (sender, ea) => { received = ea.Message; arrived.Set(); };
+            net.StartUnicastListener(port, IPAddress.Loopback);
+            net.SubscribeToMessageType("KERNEL_TEST", handler);
+            try
+            {
+                var message = new NetworkMessage();
+                message.MessageType = "KERNEL_TEST";
+                new NetworkMessageHelper(message).AppendBodyEntry("Wert", 42);
+                net.SendUnicastMessage(IPAddress.Loopback, IPAddress.Loopback, port, message);
+                Assert.True(arrived.WaitOne(5000));
+                Assert.Equal("42", new NetworkMessageHelper(received).ReadBodyEntry("Wert"));
+            }
+            finally
+            {
+                net.UnsubscribeFromMessageType("KERNEL_TEST", handler);
+                net.StopUnicasListener(port, IPAddress.Loopback);
+            }
+        }
+
+        [Fact]
+        public void MruTasksComeByRunCountOrDisplayTextAndUpToMaxCount()
+        {
+            IMostRecentlyUsedTaskManager mru = K.Instance.MRUTaskManager;
+            Guid group = Guid.NewGuid();
+            var bestellung = new FrameworkCommand(Guid.NewGuid(), "Bestellung");
+            var artikel = new FrameworkCommand(Guid.NewGuid(), "Artikel");
+            var kunde = new FrameworkCommand(Guid.NewGuid(), "Kunde");
+            foreach (var c in new[] { bestellung, artikel, kunde, artikel, kunde, artikel })
+                mru.TaskExecuted(group, c);
+
+            var byCount = mru.GetMRUTasks(group, MRUSTaskortOrder.RunCount);
+            Assert.Equal(new[] { "Artikel", "Kunde", "Bestellung" }, byCount.Select(t => t.Task.Displaytext));
+            Assert.Equal(new[] { 3, 2, 1 }, byCount.Select(t => t.RunCounter));
+            Assert.Equal(new[] { "Artikel", "Bestellung" }, mru.GetMRUTasks(group, 2, MRUSTaskortOrder.DisplayText).Select(t => t.Task.Displaytext));
+            Assert.Empty(mru.GetMRUTasks(Guid.NewGuid(), MRUSTaskortOrder.RunCount));
+        }
+
+        [Fact]
+        public void PermissionDenyOfAHigherLayerStopsAllowOfTheLowerOnes()
+        {
+            var env = (ApplicationEnvironment)K.Instance.ApplicationEnvironment;
+            var user = new User(Guid.NewGuid(), "Anna");
+            var group = new UserGroup(Guid.NewGuid(), "Kasse");
+            user.UserGroups.Add(group);
+            env.ActiveUser = user;
+            env.ActiveTerminal = new Terminal(Guid.NewGuid(), "Kasse 1");
+            env.ActiveComputer = new Computer(Guid.NewGuid(), "PC 1");
+            env.ActiveBranch = new Branch { BranchId = Guid.NewGuid() };
+            IPermissionManager pm = K.Instance.PermissionManager;
+            var right = new Right(Guid.NewGuid(), "Storno", "", Guid.Empty);
+            pm.RegisterRight(right, new PermissionSet(right, false, false), Guid.Empty);
+            Action<PermissionObjectType, Guid, bool, bool> set = (type, id, allow, deny) =>
+                pm.SetPermissionValues(right.RightId, id, type, new PermissionSet(right, allow, deny), false);
+            Func<string> check = () => { var p = pm.CheckPermission(right.RightId); return (p.Allow ? "A" : "") + (p.Deny ? "D" : ""); };
+
+            set(PermissionObjectType.GlobalPermission, env.ActiveBranch.BranchId, true, false);
+            Assert.Equal("A", check());
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, true);
+            Assert.Equal("D", check());
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, false);
+            set(PermissionObjectType.UserPermission, user.UserId, true, false);
+            set(PermissionObjectType.UserGroupPermission, group.UserGroupId, false, true);
+            Assert.Equal("D", check());
+            // The check leaves the stored user entry as it was.
+            set(PermissionObjectType.UserGroupPermission, group.UserGroupId, false, false);
+            Assert.Equal("A", check());
+            set(PermissionObjectType.UserPermission, user.UserId, false, true);
+            set(PermissionObjectType.TerminalPermission, env.ActiveTerminal.TerminalId, true, false);
+            Assert.Equal("D", check());
+        }
+    }
+}
