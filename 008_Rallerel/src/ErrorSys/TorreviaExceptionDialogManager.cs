@@ -395,6 +395,8 @@ namespace Rallerel.ErrorSys
             StringBuilder strOutput = new StringBuilder();
             LogFile DebugFile = new LogFile();
 
+            // LogFile liest die Exception aus dem TorreviaExceptionManager.
+            TorreviaExceptionManager.GetException = objException;
             strOutput.Append(DebugFile.GenAll(LogAttribute.Exception));
             return strOutput.ToString();
         }

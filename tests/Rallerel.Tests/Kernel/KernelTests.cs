@@ -59,6 +59,10 @@ namespace Rallerel.Tests.Kernel
                 BugReport report = BugReport.LoadFromXml(bug);
                 Assert.Equal("Testfehler 4711", report.Header.ErrorText);
                 Assert.Contains(report.Callstack.Cast<BugReportCallStackItem>(), c => c.FunctionName.EndsWith(nameof(ExceptionManagerWritesLogAndBugReportAndReturnsTheDialogsAnswer)));
+
+                // The dialog manager shows the details of the exception it is given.
+                new TorreviaExceptionDialogManager().ShowDialog(new ArgumentException("Zweiter Fehler"));
+                Assert.Contains("Zweiter Fehler", AnsweringDialog.Last.MoreText);
             }
             finally
             {
