@@ -438,11 +438,11 @@ namespace Rallerel.ErrorSys
                 /* Pfad angegeben. Im Format C:\\Windows (keine Back-Slash am Ende) */
                 if (!Directory.Exists(TorreviaExceptionManager.strLogPath))
                     Directory.CreateDirectory(TorreviaExceptionManager.strLogPath);
-                // This branch only runs with a non-empty LogPath. The trailing backslash is
-                // written back to the stored path, so LogPath returns it with the backslash
-                // afterwards.
-                if (TorreviaExceptionManager.strLogPath.Substring(TorreviaExceptionManager.strLogPath.Length - 1) != "\\")
-                    TorreviaExceptionManager.strLogPath += "\\";
+                // This branch only runs with a non-empty LogPath. The trailing separator (a
+                // backslash on Windows) is written back to the stored path, so LogPath returns it
+                // with the separator afterwards.
+                if (TorreviaExceptionManager.strLogPath.Substring(TorreviaExceptionManager.strLogPath.Length - 1) != Path.DirectorySeparatorChar.ToString())
+                    TorreviaExceptionManager.strLogPath += Path.DirectorySeparatorChar;
                 // With LogPath "D:\Logs" and FriendlyName "Tool.exe" the prefix is
                 // "D:\Logs\Tool.exe.". On machine PC01 the log file becomes
                 // "D:\Logs\Tool.exe.PC01.ErrorSys.log".

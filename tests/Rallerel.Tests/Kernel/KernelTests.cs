@@ -39,8 +39,8 @@ namespace Rallerel.Tests.Kernel
             manager.LogToEventLog = false;
             manager.KillAppOnException = false;
             manager.DisplayDialog = true;
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string[] before = Directory.GetFiles(dir, "*.bug");
+            string dir = Path.Combine(Path.GetTempPath(), "errorsys-" + Guid.NewGuid().ToString("N"));
+            manager.LogPath = dir;
             Type previous = TorreviaExceptionDialogManager.StaticExceptionDialogClassType;
             TorreviaExceptionDialogManager.StaticExceptionDialogClassType = typeof(AnsweringDialog);
             try
@@ -55,7 +55,7 @@ namespace Rallerel.Tests.Kernel
 
                 string log = Directory.GetFiles(dir, "*." + Environment.MachineName + ".ErrorSys.log").Single();
                 Assert.Contains("Testfehler 4711", File.ReadAllText(log));
-                string bug = Directory.GetFiles(dir, "*.bug").Except(before).Single();
+                string bug = Directory.GetFiles(dir, "*.bug").Single();
                 BugReport report = BugReport.LoadFromXml(bug);
                 Assert.Equal("Testfehler 4711", report.Header.ErrorText);
                 Assert.Contains(report.Callstack.Cast<BugReportCallStackItem>(), c => c.FunctionName.EndsWith(nameof(ExceptionManagerWritesLogAndBugReportAndReturnsTheDialogsAnswer)));
@@ -67,8 +67,7 @@ namespace Rallerel.Tests.Kernel
             finally
             {
                 TorreviaExceptionDialogManager.StaticExceptionDialogClassType = previous;
-                foreach (string f in Directory.GetFiles(dir, "*.ErrorSys.log").Concat(Directory.GetFiles(dir, "*.bug").Except(before)))
-                    File.Delete(f);
+                Directory.Delete(dir, true);
             }
         }
 

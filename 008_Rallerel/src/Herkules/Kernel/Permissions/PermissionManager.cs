@@ -641,13 +641,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
                     {
                         #region Branch
 
-                        // Each collection is created only on the first right. For every later
-                        // right the object already exists, so the block is skipped and only the
-                        // first registered right gets an entry. The same holds for computer,
-                        // terminal, group and user below.
+                        // Each collection is created on the first right; every right adds its
+                        // entry to it. The same holds for computer, terminal, group and user below.
                         if (BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
-                        {
                             BranchPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId));
+                        {
                             ObjectPermissionCollection collection = BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
                             FilialRechte filialRecht = DalHerkulesSys.GetFilialRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
                             if (filialRecht != null)
@@ -667,12 +665,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Computer
 
-                        // This tests for the branch id, but the collection is added under the
-                        // computer id. So when the two ids differ, the test matches nothing and
-                        // the block runs again for every right.
-                        if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
-                        {
+                        if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
                             ComputerPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId));
+                        {
                             ObjectPermissionCollection collection = ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
                             ComputerRechte computerRecht = DalHerkulesSys.GetComputerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
                             if (computerRecht != null)
@@ -686,8 +681,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         #region Terminal
 
                         if (TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
-                        {
                             TerminalPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId));
+                        {
                             ObjectPermissionCollection collection = TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
                             TerminalRechte terminalRecht = DalHerkulesSys.GetTerminalRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
                             if (terminalRecht != null)
@@ -709,8 +704,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             do
                             {
                                 if (UserGroupPermissions.GetById(userGroup.UserGroupId) == null)
-                                {
                                     UserGroupPermissions.Add(new ObjectPermissionCollection(userGroup.UserGroupId));
+                                {
                                     ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
                                     BenutzergruppenRechte benutzergruppenRecht = DalHerkulesSys.GetBenutzergruppenRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, userGroup.UserGroupId);
                                     if (benutzergruppenRecht != null)
@@ -731,8 +726,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             while (userGroup != null);
                         }
                         if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) == null)
-                        {
                             UserPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId));
+                        {
                             ObjectPermissionCollection collection = UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
                             BenutzerRechte benutzerRecht = DalHerkulesSys.GetBenutzerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
                             if (benutzerRecht != null)
