@@ -1,0 +1,143 @@
+// Test helper and tests: the kernel with the HerkulesSys data layer loaded from a Dal folder, against the SQL Server stand-in.
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using Rallerel.Herkules.Dal.HerkulesSys;
+using Rallerel.Herkules.Kernel;
+using Rallerel.Herkules.Kernel.DataBase;
+using Rallerel.Herkules.Kernel.Options;
+using Rallerel.Herkules.SharedInterfaces.Kernel;
+using Rallerel.Herkules.SharedInterfaces.Options;
+using Rallerel.Herkules.SharedInterfaces.Permissions;
+using Rallerel.Tests.SqlServer;
+using Xunit;
+using K = Rallerel.Herkules.Kernel.Kernel;
+
+namespace Rallerel.Tests.Kernel
+{
+    [CollectionDefinition("Kernel")]
+    public class KernelCollection : ICollectionFixture<HerkulesSysDatabase> { }
+
+    /// <summary>
+    /// The SQL Server stand-in with HerkulesSys made from 005's schema script; the kernel loads the data layer
+    /// from a Dal folder whose config points at it (once per process).
+    /// </summary>
+    public sealed class HerkulesSysDatabase : IDisposable
+    {
+        private readonly SqlServerFixture _server = new SqlServerFixture();
+        private readonly string _dal = Path.Combine(Path.GetTempPath(), "herkules-dal-" + Guid.NewGuid().ToString("N"));
+
+        public HerkulesSysDatabase()
+        {
+            string bin = Path.GetDirectoryName(typeof(HerkulesSysDatabase).Assembly.Location);
+            using (var c = new SqlConnection(_server.ConnectionString()))
+            {
+                c.Open();
+                new SqlCommand("CREATE DATABASE HerkulesSys", c).ExecuteNonQuery();
+                c.ChangeDatabase("HerkulesSys");
+                new SqlCommand(File.ReadAllText(Path.Combine(bin, "HerkulesSys.sql")), c).ExecuteNonQuery();
+            }
+            Directory.CreateDirectory(_dal);
+            File.Copy(Path.Combine(bin, "Rallerel.Herkules.Dal.HerkulesSys.dll"), Path.Combine(_dal, "Rallerel.Herkules.Dal.HerkulesSys.dll"));
+            File.WriteAllText(Path.Combine(_dal, "Rallerel.Herkules.Dal.HerkulesSys.dll.config"), "<Configuration><ServerName>" + _server.Server
+                + "</ServerName><DataBaseName>HerkulesSys</DataBaseName><IntegratedSecurity>false</IntegratedSecurity><UserName>" + SqlServerFixture.User
+                + "</UserName><Password>" + SqlServerFixture.Password + "</Password><IsEncrypted>false</IsEncrypted></Configuration>");
+            ((DataBaseManager)K.Instance.DataBaseManager).BasePath = _dal;
+            K.Instance.LoadDataAccessLayers();
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            try { Directory.Delete(_dal, true); } catch (IOException) { }
+        }
+    }
+
+    [Collection("Kernel")]
+    public class KernelDatabaseTests
+    {
+        private static readonly Guid Programm = Guid.NewGuid();
+
+        /// <summary>A branch, computer, terminal and user that exist in HerkulesSys and are the active ones.</summary>
+        private static ApplicationEnvironment Environment(Guid computer, Guid terminal, Guid user)
+        {
+            ((Application)K.Instance.Application).ApplicationId = Programm;
+            ((Application)K.Instance.Application).ApplicationName = "Test";
+            var env = (ApplicationEnvironment)K.Instance.ApplicationEnvironment;
+            env.ActiveBranch = new Branch { BranchId = Guid.NewGuid(), BranchName = "Filiale" };
+            DalHerkulesSys.WriteProgramm(Programm, "Test");
+            DalHerkulesSys.WriteFiliale(env.ActiveBranch.BranchId, "Filiale");
+            DalHerkulesSys.WriteComputer(computer, "PC", "");
+            DalHerkulesSys.WriteTerminal(terminal, "Kasse", "", env.ActiveBranch.BranchId);
+            DalHerkulesSys.WriteBenutzer(user, "Anna", "anna", "geheim", "", Guid.Empty);
+            env.ActiveComputer = new Rallerel.Herkules.SharedInterfaces.Kernel.Computer(computer, "PC");
+            env.ActiveTerminal = new Terminal(terminal, "Kasse");
+            env.ActiveUser = new User(user, "Anna");
+            return env;
+        }
+
+        private static Option Register(IOptionManager om, Guid category, OptionType type, object defaultValue)
+        {
+            var option = new Option(Guid.NewGuid(), defaultValue, type) { Name = type.ToString(), DataType = defaultValue.GetType(), CategorieId = category };
+            om.RegisterOption(option);
+            return option;
+        }
+
+        [Fact]
+        public void OptionsAreStoredAndLoadedForTheirScope()
+        {
+            Guid computer = Guid.NewGuid(), terminal = Guid.NewGuid(), user = Guid.NewGuid(), otherUser = Guid.NewGuid(), otherComputer = Guid.NewGuid();
+            Environment(computer, terminal, user);
+            DalHerkulesSys.WriteBenutzer(otherUser, "Bert", "bert", "geheim", "", Guid.Empty);
+            DalHerkulesSys.WriteComputer(otherComputer, "PC 2", "");
+            var om = (OptionManager)K.Instance.OptionManager;
+            var category = new OptionCategorie(Guid.NewGuid(), "Test");
+            om.RegisterOptionCategorie(category);
+            Option global = Register(om, category.CategorieId, OptionType.GlobalOption, 1);
+            Option pc = Register(om, category.CategorieId, OptionType.ComputerOption, "Standard");
+            Option till = Register(om, category.CategorieId, OptionType.TerminalOption, false);
+            Option personal = Register(om, category.CategorieId, OptionType.UserOption, Guid.Empty);
+            om.LoadDataValues();
+            om.StoreDataValues();
+            Guid chosen = Guid.NewGuid();
+            global.Value = 7;
+            pc.Value = "Drucker 2";
+            till.Value = true;
+            personal.Value = chosen;
+
+            om.CurrentUserId = otherUser;
+            Assert.Equal(Guid.Empty, om.GetOptionValue<Guid>(personal.OptionId));
+            Assert.Equal(7, om.GetOptionValue<int>(global.OptionId));
+            om.CurrentComputerId = otherComputer;
+            Assert.Equal("Standard", om.GetOptionValue<string>(pc.OptionId));
+            Assert.True(om.GetOptionValue<bool>(till.OptionId));
+            om.CurrentUserId = user;
+            om.CurrentComputerId = computer;
+            Assert.Equal(chosen, om.GetOptionValue<Guid>(personal.OptionId));
+            Assert.Equal("Drucker 2", om.GetOptionValue<string>(pc.OptionId));
+            om.CurrentUserId = Guid.Empty;
+            om.CurrentComputerId = Guid.Empty;
+        }
+
+        [Fact]
+        public void StoredPermissionsOfEveryRightComeBackOnLoad()
+        {
+            var env = Environment(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid());
+            IPermissionManager pm = K.Instance.PermissionManager;
+            var category = new RightsCategory(Guid.NewGuid(), "Test");
+            pm.RegisterRightCategory(category);
+            var storno = new Right(Guid.NewGuid(), "Storno", "", category.CategoryId);
+            var rabatt = new Right(Guid.NewGuid(), "Rabatt", "", category.CategoryId);
+            foreach (var r in new[] { storno, rabatt })
+                pm.RegisterRight(r, new PermissionSet(r, false, false), Guid.Empty);
+            pm.SetPermissionValues(storno.RightId, env.ActiveBranch.BranchId, PermissionObjectType.GlobalPermission, new PermissionSet(storno, true, false));
+            pm.SetPermissionValues(rabatt.RightId, env.ActiveTerminal.TerminalId, PermissionObjectType.TerminalPermission, new PermissionSet(rabatt, true, false));
+            pm.SetPermissionValues(rabatt.RightId, env.ActiveUser.UserId, PermissionObjectType.UserPermission, new PermissionSet(rabatt, false, true));
+
+            pm.LoadDataValues();
+            Assert.True(pm.CheckPermission(storno.RightId).Allow);
+            Assert.True(pm.CheckTerminalPermission(rabatt.RightId, env.ActiveTerminal.TerminalId).Allow);
+            Assert.True(pm.CheckPermission(rabatt.RightId).Deny);
+        }
+    }
+}
