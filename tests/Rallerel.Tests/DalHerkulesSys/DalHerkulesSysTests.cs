@@ -46,7 +46,8 @@ namespace Rallerel.Tests.Dal
         public void Dispose() => Server.Dispose();
     }
 
-    public class DalHerkulesSysTests : IClassFixture<HerkulesSysDatenbank>
+    [Collection("HerkulesSys")]
+    public class DalHerkulesSysTests
     {
         private readonly Guid programm = Guid.NewGuid(), filiale = Guid.NewGuid(), computer = Guid.NewGuid(),
                               terminal = Guid.NewGuid(), benutzer = Guid.NewGuid();

@@ -1,6 +1,5 @@
-// Test helper and tests: the kernel with the HerkulesSys data layer loaded from a Dal folder, against the SQL Server stand-in.
+// Tests: the kernel with the HerkulesSys data layer loaded from a Dal folder, against the SQL Server stand-in.
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using Rallerel.Herkules.Dal.HerkulesSys;
 using Rallerel.Herkules.Kernel;
@@ -9,54 +8,43 @@ using Rallerel.Herkules.Kernel.Options;
 using Rallerel.Herkules.SharedInterfaces.Kernel;
 using Rallerel.Herkules.SharedInterfaces.Options;
 using Rallerel.Herkules.SharedInterfaces.Permissions;
+using Rallerel.Tests.Dal;
 using Rallerel.Tests.SqlServer;
 using Xunit;
 using K = Rallerel.Herkules.Kernel.Kernel;
 
 namespace Rallerel.Tests.Kernel
 {
-    [CollectionDefinition("Kernel")]
-    public class KernelCollection : ICollectionFixture<HerkulesSysDatabase> { }
-
     /// <summary>
-    /// The SQL Server stand-in with HerkulesSys made from 005's schema script; the kernel loads the data layer
-    /// from a Dal folder whose config points at it (once per process).
+    /// The kernel and the data layer keep their state in statics (one DataContext per thread), so every test of
+    /// them shares one HerkulesSys database and runs in this collection.
     /// </summary>
-    public sealed class HerkulesSysDatabase : IDisposable
-    {
-        private readonly SqlServerFixture _server = new SqlServerFixture();
-        private readonly string _dal = Path.Combine(Path.GetTempPath(), "herkules-dal-" + Guid.NewGuid().ToString("N"));
+    [CollectionDefinition("HerkulesSys")]
+    public class HerkulesSysCollection : ICollectionFixture<HerkulesSysDatenbank> { }
 
-        public HerkulesSysDatabase()
-        {
-            string bin = Path.GetDirectoryName(typeof(HerkulesSysDatabase).Assembly.Location);
-            using (var c = new SqlConnection(_server.ConnectionString()))
-            {
-                c.Open();
-                new SqlCommand("CREATE DATABASE HerkulesSys", c).ExecuteNonQuery();
-                c.ChangeDatabase("HerkulesSys");
-                new SqlCommand(File.ReadAllText(Path.Combine(bin, "HerkulesSys.sql")), c).ExecuteNonQuery();
-            }
-            Directory.CreateDirectory(_dal);
-            File.Copy(Path.Combine(bin, "Rallerel.Herkules.Dal.HerkulesSys.dll"), Path.Combine(_dal, "Rallerel.Herkules.Dal.HerkulesSys.dll"));
-            File.WriteAllText(Path.Combine(_dal, "Rallerel.Herkules.Dal.HerkulesSys.dll.config"), "<Configuration><ServerName>" + _server.Server
-                + "</ServerName><DataBaseName>HerkulesSys</DataBaseName><IntegratedSecurity>false</IntegratedSecurity><UserName>" + SqlServerFixture.User
-                + "</UserName><Password>" + SqlServerFixture.Password + "</Password><IsEncrypted>false</IsEncrypted></Configuration>");
-            ((DataBaseManager)K.Instance.DataBaseManager).BasePath = _dal;
-            K.Instance.LoadDataAccessLayers();
-        }
-
-        public void Dispose()
-        {
-            _server.Dispose();
-            try { Directory.Delete(_dal, true); } catch (IOException) { }
-        }
-    }
-
-    [Collection("Kernel")]
+    [Collection("HerkulesSys")]
     public class KernelDatabaseTests
     {
         private static readonly Guid Programm = Guid.NewGuid();
+        private static bool _dalLoaded;
+
+        /// <summary>
+        /// The kernel loads the data layer once from a Dal folder whose config points at the collection's database.
+        /// </summary>
+        public KernelDatabaseTests(HerkulesSysDatenbank db)
+        {
+            if (_dalLoaded) return;
+            string bin = Path.GetDirectoryName(typeof(KernelDatabaseTests).Assembly.Location);
+            string dal = Path.Combine(bin, "KernelTestDal");
+            Directory.CreateDirectory(dal);
+            File.Copy(Path.Combine(bin, "Rallerel.Herkules.Dal.HerkulesSys.dll"), Path.Combine(dal, "Rallerel.Herkules.Dal.HerkulesSys.dll"), true);
+            File.WriteAllText(Path.Combine(dal, "Rallerel.Herkules.Dal.HerkulesSys.dll.config"), "<Configuration><ServerName>" + db.Server.Server
+                + "</ServerName><DataBaseName>HerkulesSys</DataBaseName><IntegratedSecurity>false</IntegratedSecurity><UserName>" + SqlServerFixture.User
+                + "</UserName><Password>" + SqlServerFixture.Password + "</Password><IsEncrypted>false</IsEncrypted></Configuration>");
+            ((DataBaseManager)K.Instance.DataBaseManager).BasePath = dal;
+            K.Instance.LoadDataAccessLayers();
+            _dalLoaded = true;
+        }
 
         /// <summary>A branch, computer, terminal and user that exist in HerkulesSys and are the active ones.</summary>
         private static ApplicationEnvironment Environment(Guid computer, Guid terminal, Guid user)

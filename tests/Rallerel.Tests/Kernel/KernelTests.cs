@@ -20,8 +20,8 @@ using K = Rallerel.Herkules.Kernel.Kernel;
 
 namespace Rallerel.Tests.Kernel
 {
-    /// <summary>Jobs of the kernel that need no database; the kernel is one per process, so these run in one collection.</summary>
-    [Collection("Kernel")]
+    /// <summary>Jobs of the kernel that need no database; the kernel is one per process, so these run in its collection.</summary>
+    [Collection("HerkulesSys")]
     public class KernelTests
     {
         [Fact]
