@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Rallerel.Herkules.IErrorSys;
 using System.Windows.Forms;
+using Rallerel.Herkules.SharedInterfaces.GUI;
 
 namespace Rallerel.ErrorSys
 {
@@ -394,6 +395,8 @@ namespace Rallerel.ErrorSys
             StringBuilder strOutput = new StringBuilder();
             LogFile DebugFile = new LogFile();
 
+            // LogFile liest die Exception aus dem TorreviaExceptionManager.
+            TorreviaExceptionManager.GetException = objException;
             strOutput.Append(DebugFile.GenAll(LogAttribute.Exception));
             return strOutput.ToString();
         }

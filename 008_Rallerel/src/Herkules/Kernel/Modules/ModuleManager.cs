@@ -62,7 +62,7 @@ namespace Rallerel.Herkules.Kernel.Modules
                 sModuleSuffix = value;
             }
         }
-        ModuleType _moduleTypes = ModuleType.tpBase | ModuleType.tpServer;
+        ModuleType _moduleTypes = ModuleType.Default;
         /// <summary>
         /// Gets or sets the module types.
         /// </summary>
@@ -86,7 +86,7 @@ namespace Rallerel.Herkules.Kernel.Modules
         {
             moduleList = new Hashtable();
             // Plug-in libraries are looked for in the Bl subfolder next to the running assembly.
-            BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Bl";
+            BasePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Bl");
             ModuleSuffix = "dll";
         }
         /// <summary>
