@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using Rallerel.Bestellclient.App.Shared.Storage;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient;
-using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Properties;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Kundendaten;
 using Rallerel.Bestellclient.App.Shared.Settings;
 
@@ -63,27 +62,30 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
         /// </summary>
         public static Bestellclient.BestellclientClient InitWebservice()
         {
+            // The client is reused across calls, so its state is checked each time: a faulted or
+            // closed channel cannot be opened again, so it is dropped and a new client is created;
+            // a created one is opened. Opened and other states return the client unchanged.
+            if (DorlezaWebService.WebserviceClient != null)
+            {
+                switch (DorlezaWebService.WebserviceClient.State)
+                {
+                    case System.ServiceModel.CommunicationState.Faulted:
+                    case System.ServiceModel.CommunicationState.Closed:
+                        DorlezaWebService.WebserviceClient.Abort();
+                        DorlezaWebService.WebserviceClient = null;
+                        break;
+                }
+            }
+
             if (DorlezaWebService.WebserviceClient == null)
             {
                 DynamicServiceBinding _DynamicBinding = DynamicServiceBinding.Generate(ProxyServerEndpoint.Bestellclient);
                 DorlezaWebService.WebserviceClient = new Bestellclient.BestellclientClient(_DynamicBinding.DynamicBinding, _DynamicBinding.endPoint);
             }
 
-            // The client is reused across calls, so its state is checked each time: a faulted
-            // channel is closed and reopened, and a created or closed one is opened. Opened and
-            // other states return the client unchanged.
-            switch (DorlezaWebService.WebserviceClient.State)
+            if (DorlezaWebService.WebserviceClient.State == System.ServiceModel.CommunicationState.Created)
             {
-                case System.ServiceModel.CommunicationState.Faulted:
-                    DorlezaWebService.WebserviceClient.Close();
-                    DorlezaWebService.WebserviceClient.Open();
-                    break;
-                case System.ServiceModel.CommunicationState.Closed:
-                    DorlezaWebService.WebserviceClient.Open();
-                    break;
-                case System.ServiceModel.CommunicationState.Created:
-                    DorlezaWebService.WebserviceClient.Open();
-                    break;
+                DorlezaWebService.WebserviceClient.Open();
             }
 
             return DorlezaWebService.WebserviceClient;

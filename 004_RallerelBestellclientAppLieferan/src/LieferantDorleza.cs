@@ -1,5 +1,4 @@
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
-using Rallerel.Bestellclient.App.Shared.Services;
 using System;
 using System.Windows.Forms;
 

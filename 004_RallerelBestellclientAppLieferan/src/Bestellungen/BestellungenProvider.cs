@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient;
-using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Webservice;
-using Rallerel.Bestellclient.App.Shared.Helpers;
-using Rallerel.Bestellclient.App.Shared.Http;
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
 using Rallerel.Bestellclient.App.Shared.Orm;
-using Rallerel.Bestellclient.App.Shared.Persistence;
 using Rallerel.Bestellclient.App.Shared.Rechnungen;
 
 namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
@@ -126,12 +122,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetOffeneNachdispoBestellungenByBestellNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByBestellNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetOffeneNachdispoBestellungenByBestellNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByBestellNr(int start, int limit,
                                                                                              string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByBarcode;
+            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByBestellNr;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult = DorlezaWebService.WebserviceClient.FindOffeneBestellungenByBestellNr(DynamicServiceBinding.Kundendaten.
@@ -205,12 +206,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetOffeneNachdispoBestellungenByArtikelNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByArtikelNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetOffeneNachdispoBestellungenByArtikelNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByArtikelNr(int start, int limit,
                                                                                              string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByBarcode;
+            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByArtikelNr;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult = DorlezaWebService.WebserviceClient.FindOffeneBestellungenByArtikelNr(DynamicServiceBinding.Kundendaten.
@@ -238,12 +244,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetOffeneNachdispoBestellungenByAuftragsNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByAuftragsNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetOffeneNachdispoBestellungenByAuftragsNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetOffeneNachdispoBestellungenByAuftragsNr(int start, int limit,
                                                                                               string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByBarcode;
+            pResult.PagingMethod = WebserviceGetOffeneNachdispoBestellungenByAuftragsNr;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult = DorlezaWebService.WebserviceClient.FindOffeneBestellungenByAuftragsNr(DynamicServiceBinding.Kundendaten.
@@ -415,12 +426,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetFertigeNachdispoBestellungenByArtikelNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByArtikelNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetFertigeNachdispoBestellungenByArtikelNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByArtikelNr(int start, int limit,
                                                                                                 string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByRechnungsNr;
+            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByArtikelNr;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult = DorlezaWebService.WebserviceClient.FindFertigeBestellungenByArtikelNr(DynamicServiceBinding.Kundendaten.
@@ -453,12 +469,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
         /// FindFertigeBestellungenByLieferscheinDatum unparsed. Its format is whatever the service
         /// accepts.
         /// </summary>
+        private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByLieferdatum(int start, int limit, params object[] args)
+        {
+            return WebserviceGetFertigeNachdispoBestellungenByLieferdatum(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByLieferdatum(int start, int limit,
                                                                                                 string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByRechnungsNr;
+            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByLieferdatum;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult =
@@ -487,12 +508,17 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetFertigeNachdispoBestellungenByAuftragsNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByAuftragsNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetFertigeNachdispoBestellungenByAuftragsNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByAuftragsNr(int start, int limit,
                                                                                                  string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<IOrderState>();
-            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByRechnungsNr;
+            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByAuftragsNr;
             pResult.MethodParams = new object[] {suchbegriff};
             PagedOrderStateResult iResult = null;
             iResult = DorlezaWebService.WebserviceClient.FindFertigeBestellungenByAuftragsNr(DynamicServiceBinding.Kundendaten.
@@ -574,26 +600,31 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                 WebserviceGetRechnungenByRechnungsNr, start, limit, suchbegriff, true);
         }
 
+        private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsNr(int start, int limit, params object[] args)
+        {
+            return WebserviceGetRechnungenByRechnungsNr(start, limit, args[0] as string);
+        }
+
         private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsNr(int start, int limit, string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<Rechnung>();
-            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByRechnungsNr;
+            pResult.PagingMethod = WebserviceGetRechnungenByRechnungsNr;
             pResult.MethodParams = new object[] {suchbegriff};
 
             var rechnungen = new List<DatevRechnungsPosition>();
             var alteRechnungen = new List<Rechnung>();
             var rechnungsDetailsPositionen = new List<RechnungsDetailPosition>();
 
-            // Invoice pages are requested in blocks of 300 records, starting at offset zero. The
+            // Invoice pages are requested in blocks of limit records, starting at offset start. The
             // loop below gathers every page before returning, so one call yields all matching
-            // invoices.
-            int vitStart = 300;
+            // invoices from start on.
+            int vitStart = limit;
 
             // totalCount is also the offset of the next request, growing by the number of records
-            // each page returned. With pages of 300, 300 and 120 records, the requests start at 0,
-            // 300 and 600, and totalCount ends at 720.
-            int totalCount = 0;
+            // each page returned. With start 0, limit 300 and pages of 300, 300 and 120 records, the
+            // requests start at 0, 300 and 600, and totalCount ends at 720.
+            int totalCount = start;
             // Up to three attempts per page. After the third failure the exception leaves the
             // method, and every record gathered from earlier pages is dropped with it.
             int errorLoopCount = 3;
@@ -677,14 +708,19 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
 
         /// <summary>
         /// Follows the same paging, retry and assembly rules as the search by invoice number:
-        /// blocks of 300 records, offset taken from totalCount, three attempts per page with 10
+        /// blocks of limit records from start, offset taken from totalCount, three attempts per page with 10
         /// seconds between them, and paging fields taken from the last page.
         /// </summary>
+        private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsDatum(int start, int limit, params object[] args)
+        {
+            return WebserviceGetRechnungenByRechnungsDatum(start, limit, args[0] as string);
+        }
+
         private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsDatum(int start, int limit, string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
             var pResult = new PagedResult<Rechnung>();
-            pResult.PagingMethod = WebserviceGetFertigeNachdispoBestellungenByRechnungsNr;
+            pResult.PagingMethod = WebserviceGetRechnungenByRechnungsDatum;
             pResult.MethodParams = new object[] { suchbegriff };
 
             var rechnungen = new List<DatevRechnungsPosition>();
@@ -692,9 +728,9 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
             var rechnungsDetailsPositionen = new List<RechnungsDetailPosition>();
 
 
-            int vitStart = 300;
+            int vitStart = limit;
 
-            int totalCount = 0;
+            int totalCount = start;
             int errorLoopCount = 3;
             int sleepTime = 10;
 
