@@ -16,8 +16,10 @@ namespace Rallerel.Tests.Dorleza
     /// <summary>
     /// Die Jobs des Lieferanten-Providers Dorleza (004) gegen den Stand-in des Webservice, so wie das
     /// Programm sie aufruft: LieferantDorleza mit der Adresse aus Dorleza.provider, Anmeldung,
-    /// dann die Provider des WebService.
+    /// dann die Provider des WebService. Läuft nicht neben anderen Tests, weil es deren Meldungen
+    /// mitzählen würde.
     /// </summary>
+    [Collection("Dorleza")]
     public class DorlezaProviderTests : IClassFixture<DorlezaServiceFixture>, IDisposable
     {
         private readonly LieferantDorleza _Lieferant;
@@ -174,8 +176,13 @@ namespace Rallerel.Tests.Dorleza
         }
     }
 
+    [CollectionDefinition("Dorleza", DisableParallelization = true)]
+    public class DorlezaCollection
+    {
+    }
+
     /// <summary>
-    /// Schließt die Meldungen, die die Provider bei Fehlern zeigen, und zählt sie.
+    /// Schließt die Meldungen (MessageBox), die die Provider bei Fehlern zeigen, und zählt sie.
     /// </summary>
     internal sealed class DialogSchliesser : IDisposable
     {
@@ -192,7 +199,7 @@ namespace Rallerel.Tests.Dorleza
                     Thread.Sleep(100);
                     foreach (Form form in Offen())
                     {
-                        if (form.IsHandleCreated && _Geschlossen.Add(form))
+                        if (form.GetType().DeclaringType == typeof(MessageBox) && form.IsHandleCreated && _Geschlossen.Add(form))
                             form.BeginInvoke(new Action(form.Close));
                     }
                 }
