@@ -464,16 +464,16 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetFertigeNachdispoBestellungenByLieferdatum, start, limit, suchbegriff, true);
         }
 
-        /// <summary>
-        /// The delivery date is passed through as a string and handed to
-        /// FindFertigeBestellungenByLieferscheinDatum unparsed. Its format is whatever the service
-        /// accepts.
-        /// </summary>
         private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByLieferdatum(int start, int limit, params object[] args)
         {
             return WebserviceGetFertigeNachdispoBestellungenByLieferdatum(start, limit, args[0] as string);
         }
 
+        /// <summary>
+        /// The delivery date is passed through as a string and handed to
+        /// FindFertigeBestellungenByLieferscheinDatum unparsed. Its format is whatever the service
+        /// accepts.
+        /// </summary>
         private static PagedResult<IOrderState> WebserviceGetFertigeNachdispoBestellungenByLieferdatum(int start, int limit,
                                                                                                 string suchbegriff)
         {
@@ -706,16 +706,16 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen
                     WebserviceGetRechnungenByRechnungsDatum, start, limit, suchbegriff, true);
         }
 
-        /// <summary>
-        /// Follows the same paging, retry and assembly rules as the search by invoice number:
-        /// blocks of limit records from start, offset taken from totalCount, three attempts per page with 10
-        /// seconds between them, and paging fields taken from the last page.
-        /// </summary>
         private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsDatum(int start, int limit, params object[] args)
         {
             return WebserviceGetRechnungenByRechnungsDatum(start, limit, args[0] as string);
         }
 
+        /// <summary>
+        /// Follows the same paging, retry and assembly rules as the search by invoice number:
+        /// blocks of limit records from start, offset taken from totalCount, three attempts per
+        /// page with 10 seconds between them, and paging fields taken from the last page.
+        /// </summary>
         private static PagedResult<Rechnung> WebserviceGetRechnungenByRechnungsDatum(int start, int limit, string suchbegriff)
         {
             DynamicServiceBinding.InitWebservice();
