@@ -177,7 +177,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 if (userPermissions != null)
                 {
-                    result = userPermissions;
+                    // A copy, so the layers below do not change the user's stored entry.
+                    result = new PermissionSet(this[rightId], userPermissions.Allow, userPermissions.Deny);
                 }
                 // Groups are consulted only while the user layer has not denied. A user Deny
                 // cannot be lifted by group Allow.
@@ -431,7 +432,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 switch (permissionType)
                 {
-                    case PermissionObjectType.Branch:
+                    case PermissionObjectType.GlobalPermission:
                         if (BranchPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = BranchPermissions.GetById(permissionObjectId);
@@ -455,7 +456,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             BranchPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.Computer:
+                    case PermissionObjectType.ComputerPermission:
                         if (ComputerPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = ComputerPermissions.GetById(permissionObjectId);
@@ -479,7 +480,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             ComputerPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.Terminal:
+                    case PermissionObjectType.TerminalPermission:
                         if (TerminalPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = TerminalPermissions.GetById(permissionObjectId);
@@ -503,7 +504,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             TerminalPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.UserGroup:
+                    case PermissionObjectType.UserGroupPermission:
                         if (UserGroupPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = UserGroupPermissions.GetById(permissionObjectId);
@@ -527,7 +528,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             UserGroupPermissions.Add(collection);
                         }
                         break;
-                    case PermissionObjectType.User:
+                    case PermissionObjectType.UserPermission:
                         if (UserPermissions.GetById(permissionObjectId) != null)
                         {
                             collection = UserPermissions.GetById(permissionObjectId);
@@ -640,13 +641,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
                     {
                         #region Branch
 
-                        // Each collection is created only on the first right. For every later
-                        // right the object already exists, so the block is skipped and only the
-                        // first registered right gets an entry. The same holds for computer,
-                        // terminal, group and user below.
+                        // Each collection is created on the first right; every right adds its
+                        // entry to it. The same holds for computer, terminal, group and user below.
                         if (BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
-                        {
                             BranchPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId));
+                        {
                             ObjectPermissionCollection collection = BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
                             FilialRechte filialRecht = DalHerkulesSys.GetFilialRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
                             if (filialRecht != null)
@@ -666,12 +665,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Computer
 
-                        // This tests for the branch id, but the collection is added under the
-                        // computer id. So when the two ids differ, the test matches nothing and
-                        // the block runs again for every right.
-                        if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
-                        {
+                        if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
                             ComputerPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId));
+                        {
                             ObjectPermissionCollection collection = ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
                             ComputerRechte computerRecht = DalHerkulesSys.GetComputerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
                             if (computerRecht != null)
@@ -685,8 +681,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         #region Terminal
 
                         if (TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
-                        {
                             TerminalPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId));
+                        {
                             ObjectPermissionCollection collection = TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
                             TerminalRechte terminalRecht = DalHerkulesSys.GetTerminalRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
                             if (terminalRecht != null)
@@ -708,8 +704,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             do
                             {
                                 if (UserGroupPermissions.GetById(userGroup.UserGroupId) == null)
-                                {
                                     UserGroupPermissions.Add(new ObjectPermissionCollection(userGroup.UserGroupId));
+                                {
                                     ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
                                     BenutzergruppenRechte benutzergruppenRecht = DalHerkulesSys.GetBenutzergruppenRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, userGroup.UserGroupId);
                                     if (benutzergruppenRecht != null)
@@ -730,8 +726,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             while (userGroup != null);
                         }
                         if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) == null)
-                        {
                             UserPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId));
+                        {
                             ObjectPermissionCollection collection = UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
                             BenutzerRechte benutzerRecht = DalHerkulesSys.GetBenutzerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
                             if (benutzerRecht != null)
@@ -753,7 +749,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 UserGroupPermissions = previousUserGroupPermissions;
                 UserPermissions = previousUserPermissions;
                 BranchPermissions = previousBranchPermissions;
-                Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Laden der Rechte", ex);
+                Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Laden der Rechte", ex);
             }
             finally
             {
@@ -810,7 +806,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
             }
             catch (Exception ex)
             {
-                Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Speichern der Rechte", ex);
+                Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Speichern der Rechte", ex);
             }
             finally
             {
@@ -862,7 +858,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         }
                         if (!hasFalseValues)
                         {
-                            Kernel.Instance.Logging.LogMessage(Logging.LogLevel.Exception, "Fehler beim Speichern einer Rechtekategorie", ex);
+                            Kernel.Instance.Logging.LogMessage(SharedInterfaces.Logging.LogLevel.Error, "Fehler beim Speichern einer Rechtekategorie", ex);
                         }
                     }
                 }
@@ -961,12 +957,12 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         PermissionObjectType objectType = (PermissionObjectType)Enum.Parse(typeof(PermissionObjectType), helper.ReadBodyEntry("PermissionObjectType"));
                         switch (objectType)
                         {
-                            case PermissionObjectType.Branch:
+                            case PermissionObjectType.GlobalPermission:
                                 // A branch update reloads for every peer, whatever the branch id,
                                 // because the Branch case reads no id from the body.
                                 LoadDataValues();
                                 break;
-                            case PermissionObjectType.Computer:
+                            case PermissionObjectType.ComputerPermission:
                                 Guid computerId = new Guid(helper.ReadBodyEntry("ComputerId"));
                                 if (computerId == Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId)
                                 {
@@ -997,19 +993,19 @@ namespace Rallerel.Herkules.Kernel.Permissions
             helper.AppendBodyEntry("RightId", rightId);
             switch (objectType)
             {
-                case PermissionObjectType.Branch:
+                case PermissionObjectType.GlobalPermission:
                     helper.AppendBodyEntry("BranchId", objectId);
                     break;
-                case PermissionObjectType.Computer:
+                case PermissionObjectType.ComputerPermission:
                     helper.AppendBodyEntry("ComputerId", objectId);
                     break;
-                case PermissionObjectType.Terminal:
+                case PermissionObjectType.TerminalPermission:
                     helper.AppendBodyEntry("TerminalId", objectId);
                     break;
-                case PermissionObjectType.UserGroup:
+                case PermissionObjectType.UserGroupPermission:
                     helper.AppendBodyEntry("UserGroupId", objectId);
                     break;
-                case PermissionObjectType.User:
+                case PermissionObjectType.UserPermission:
                     helper.AppendBodyEntry("UserId", objectId);
                     break;
                 default:
