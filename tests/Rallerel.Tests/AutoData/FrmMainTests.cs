@@ -118,6 +118,11 @@ namespace Rallerel.Tests.AutoData
         }
     }
 
+    /// <summary>Windows Forms under Mono: these tests run apart from the others.</summary>
+    [CollectionDefinition("AutoData", DisableParallelization = true)]
+    public class AutoDataCollection { }
+
+    [Collection("AutoData")]
     public class FrmMainTests : IClassFixture<ShopServer>
     {
         private readonly ShopServer shop;
