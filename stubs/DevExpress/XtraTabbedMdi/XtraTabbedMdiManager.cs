@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
 
 namespace DevExpress.XtraTabbedMdi
 {
@@ -59,6 +60,9 @@ namespace DevExpress.XtraTabbedMdi
                 if (mdiParent != null) mdiParent.MdiChildActivate += OnMdiChildActivate;
             }
         }
+
+        /// <summary>Where the pages' close buttons are shown; the children keep their own close boxes.</summary>
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
 
         /// <summary>The pages, in the order the children were opened.</summary>
         public List<XtraMdiTabPage> Pages

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (XtraBars ribbon form), which no package registry serves here: a Windows Forms form that holds a ribbon.
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Ribbon
 {
@@ -8,6 +9,9 @@ namespace DevExpress.XtraBars.Ribbon
     {
         /// <summary>The form's ribbon.</summary>
         public RibbonControl Ribbon { get; set; }
+
+        /// <summary>Whether the frame is drawn as glass; Windows Forms draws its own frame.</summary>
+        public DefaultBoolean AllowFormGlass { get; set; }
 
         /// <summary>The form's status bar.</summary>
         public RibbonStatusBar StatusBar { get; set; }
