@@ -156,6 +156,7 @@ namespace DevExpress.XtraTreeList
         private readonly TreeListOptionsBehavior optionsBehavior = new TreeListOptionsBehavior();
         private readonly TreeListOptionsView optionsView = new TreeListOptionsView();
         private object dataSource;
+        private TreeListNode lastFocus;
         private bool building;
 
         /// <summary>Raised when another node is focused.</summary>
@@ -312,12 +313,14 @@ namespace DevExpress.XtraTreeList
             TreeListNode focus = FocusedNode;
             if ((oldFocus == null) != (focus == null) || (focus != null && focus.Id != oldFocus.Id))
                 RaiseFocusedNodeChanged(oldFocus, focus);
+            else
+                lastFocus = focus;
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            if (!building) RaiseFocusedNodeChanged(null, FocusedNode);
+            if (!building) RaiseFocusedNodeChanged(lastFocus, FocusedNode);
         }
 
         /// <summary>Writes the edited text into the row's field and closes the editor.</summary>
@@ -345,6 +348,7 @@ namespace DevExpress.XtraTreeList
 
         private void RaiseFocusedNodeChanged(TreeListNode oldNode, TreeListNode node)
         {
+            lastFocus = node;
             if (FocusedNodeChanged != null) FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(oldNode, node));
         }
 
