@@ -15,6 +15,9 @@ namespace DevExpress.XtraTabbedMdi
 
         /// <summary>The MDI child.</summary>
         public Form MdiChild { get; private set; }
+
+        /// <summary>The button that shows the page.</summary>
+        internal ToolStripButton Button { get; set; }
     }
 
     /// <summary>Data of an event on a page.</summary>
@@ -30,10 +33,11 @@ namespace DevExpress.XtraTabbedMdi
     /// <summary>Handles an event on a page.</summary>
     public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
 
-    /// <summary>Keeps a page for each MDI child of its form; the active child's page is the selected page.</summary>
+    /// <summary>Keeps a page for each MDI child of its form, shown as a button in a strip above the children; the active child's page is the selected page.</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         private readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
+        private readonly ToolStrip strip = new ToolStrip();
         private Form mdiParent;
         private XtraMdiTabPage selectedPage;
 
@@ -55,9 +59,20 @@ namespace DevExpress.XtraTabbedMdi
             get { return mdiParent; }
             set
             {
-                if (mdiParent != null) mdiParent.MdiChildActivate -= OnMdiChildActivate;
+                if (mdiParent != null)
+                {
+                    mdiParent.MdiChildActivate -= OnMdiChildActivate;
+                    mdiParent.Controls.Remove(strip);
+                }
                 mdiParent = value;
-                if (mdiParent != null) mdiParent.MdiChildActivate += OnMdiChildActivate;
+                if (mdiParent != null)
+                {
+                    mdiParent.MdiChildActivate += OnMdiChildActivate;
+                    strip.Dock = DockStyle.Top;
+                    strip.GripStyle = ToolStripGripStyle.Hidden;
+                    strip.Visible = false;
+                    mdiParent.Controls.Add(strip);
+                }
             }
         }
 
@@ -97,6 +112,11 @@ namespace DevExpress.XtraTabbedMdi
             {
                 page = new XtraMdiTabPage(child);
                 pages.Add(page);
+                ToolStripButton button = new ToolStripButton(child.Text);
+                button.Click += delegate { child.Activate(); };
+                child.TextChanged += delegate { button.Text = child.Text; };
+                page.Button = button;
+                strip.Items.Add(button);
                 child.FormClosed += OnChildClosed;
                 if (PageAdded != null) PageAdded(this, new MdiTabPageEventArgs(page));
             }
@@ -108,14 +128,17 @@ namespace DevExpress.XtraTabbedMdi
         {
             XtraMdiTabPage page = pages.Find(p => p.MdiChild == sender);
             pages.Remove(page);
+            strip.Items.Remove(page.Button);
             if (page == selectedPage) Select(null);
         }
 
         /// <summary>Selects the page and raises SelectedPageChanged when it differs.</summary>
         private void Select(XtraMdiTabPage page)
         {
+            strip.Visible = pages.Count > 0;
             if (page == selectedPage) return;
             selectedPage = page;
+            foreach (XtraMdiTabPage p in pages) p.Button.Checked = p == page;
             if (SelectedPageChanged != null) SelectedPageChanged(this, EventArgs.Empty);
         }
     }
