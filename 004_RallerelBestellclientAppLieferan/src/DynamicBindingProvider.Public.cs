@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 
 using Rallerel.Bestellclient.App.Shared.Storage;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient;
+using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Properties;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Kundendaten;
 using Rallerel.Bestellclient.App.Shared.Settings;
 

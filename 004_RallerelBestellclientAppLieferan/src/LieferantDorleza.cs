@@ -1,4 +1,5 @@
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
+using Rallerel.Bestellclient.App.Shared.Services;
 using System;
 using System.Windows.Forms;
 

@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient;
+using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Webservice;
+using Rallerel.Bestellclient.App.Shared.Helpers;
+using Rallerel.Bestellclient.App.Shared.Http;
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
 using Rallerel.Bestellclient.App.Shared.Orm;
+using Rallerel.Bestellclient.App.Shared.Persistence;
 using Rallerel.Bestellclient.App.Shared.Rechnungen;
 
 namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellungen

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Rallerel.Bestellclient.App.Shared.Properties;
 
 namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Rallerel.Bestellclient.App.Shared.Properties;
 using Rallerel.Bestellclient.App.Shared.Orm;
 
 namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
