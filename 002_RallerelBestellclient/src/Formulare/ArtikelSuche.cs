@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using Rallerel.Bestellclient.App.Shared;
-using Rallerel.Bestellclient.App.Shared.Cld2;
 using Rallerel.Bestellclient.App.Shared.Formulare;
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
 using Rallerel.Bestellclient.App.Shared.Orm;

@@ -10,7 +10,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using Rallerel.Bestellclient.App.Shared;
-using Rallerel.Bestellclient.App.Shared.Exceptions;
 using Rallerel.Bestellclient.App.Shared.Formulare;
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
 using Rallerel.Bestellclient.App.Shared.MruList;
@@ -18,7 +17,6 @@ using Rallerel.Bestellclient.App.Shared.Orm;
 using Rallerel.Bestellclient.App.Shared.Panel.Help;
 using Rallerel.Bestellclient.App.Shared.Panel.Merkliste;
 using Rallerel.Bestellclient.App.Shared.Panel.Planer;
-using Rallerel.Bestellclient.App.Shared.PositionsEingabe;
 using Rallerel.Bestellclient.App.Shared.Settings;
 using Rallerel.Bestellclient.App.Shared.Storage;
 using Rallerel.Bestellclient.App.Shared.Undo;
@@ -28,7 +26,6 @@ using Rallerel.Helpdesk.Updates;
 using Rallerel.Helpdesk.Updates.UpdateService;
 using Rallerel.HelpDesk.LiveSupport;
 using Rallerel.HelpDesk.LiveSupport.Exceptions;
-using Rallerel.Bestellclient.Properties;
 
 namespace Rallerel.Bestellclient.Formulare {
 	/// <summary>
@@ -184,7 +181,7 @@ namespace Rallerel.Bestellclient.Formulare {
 		/// <param name="e"></param>
 		private void btnArtikelSuchen_ItemClick(object sender, ItemClickEventArgs e) {
 
-			ArtikelSuche.ShowArtikelSuche(this);
+			Funktionen.ArtikelSuche.ShowArtikelSuche(this);
 		}
 
 		/// <summary>

@@ -3,8 +3,6 @@ using Rallerel.Bestellclient.App.Shared.Orm;
 using Rallerel.Bestellclient.App.Shared.Panel.Planer;
 using Rallerel.Bestellclient.App.Shared.WindowsApi;
 using System.Windows.Forms;
-using Rallerel.Bestellclient.Funktionen.Artikelsuche;
-using Rallerel.Bestellclient.Funktionen.Bestellung;
 using Rallerel.Bestellclient.App.Shared.Lieferanten;
 
 namespace Rallerel.Bestellclient.Funktionen

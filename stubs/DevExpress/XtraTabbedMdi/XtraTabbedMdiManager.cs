@@ -48,6 +48,9 @@ namespace DevExpress.XtraTabbedMdi
         /// <summary>Creates the manager in the container.</summary>
         public XtraTabbedMdiManager(IContainer container) { container.Add(this); }
 
+        /// <summary>Where the pages show a close button; the stand-in's pages are closed through their forms.</summary>
+        public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+
         /// <summary>The form whose MDI children get pages.</summary>
         public Form MdiParent
         {

@@ -12,6 +12,9 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>The form's status bar.</summary>
         public RibbonStatusBar StatusBar { get; set; }
 
+        /// <summary>Whether the frame is drawn as glass; the stand-in draws the plain frame.</summary>
+        public DevExpress.Utils.DefaultBoolean AllowFormGlass { get; set; }
+
         /// <summary>Clicks the enabled ribbon item whose shortcut the keys are.</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
