@@ -44,5 +44,16 @@ namespace Rallerel.Bestellclient.Controls
                 }
             }
         }
+
+        /// <summary>
+        /// Hakt genau die Einträge an, die in der Liste stehen; die Liste darf nicht null sein.
+        /// </summary>
+        public void SelectEntries(List<T> entries)
+        {
+            for (int i = 0; i < _Entries.Count; i++)
+            {
+                checkedListBoxControl1.SetItemChecked(i, entries.Contains(_Entries[i]));
+            }
+        }
     }
 }
