@@ -169,6 +169,8 @@ namespace DevExpress.XtraGrid
             {
                 grid.RowCount = 0;
                 grid.Columns.Clear();
+                // Mono marks columns added to a read-only grid read-only; the grid's state is worked out again below.
+                grid.ReadOnly = false;
                 footer.Visible = gridView != null && gridView.OptionsView.ShowFooter;
                 if (view == null) return;
                 foreach (GridColumn column in view.VisibleColumns)
