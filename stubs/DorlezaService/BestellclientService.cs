@@ -204,13 +204,17 @@ namespace DorlezaService
             {
                 var ergebnis = new OrderResponsePosition { ArtikelId = position.ArtikelId };
                 ArtikelDaten artikel = Artikel(position.ArtikelId);
-                if (artikel == null)
+                // Der Client sendet jede Zelle seiner Bestellmatrix; eine leere Zelle (Menge 0) bucht nichts und ist kein Fehler.
+                if (position.Menge == 0)
+                {
+                }
+                else if (artikel == null)
                     ergebnis.FehlerText = string.Format("Der Artikel {0} ist unbekannt.", position.ArtikelId);
                 else if (!artikel.Produkt.IstLieferbar)
                     ergebnis.FehlerText = string.Format("Der Artikel {0} ist nicht lieferbar.", position.ArtikelId);
                 else if (Abgelaufen(artikel.Produkt.BestellSchluss))
                     ergebnis.FehlerText = string.Format("Der Bestellschluss des Artikels {0} war am {1:dd.MM.yyyy}.", position.ArtikelId, artikel.Produkt.BestellSchluss);
-                else if (position.Menge <= 0)
+                else if (position.Menge < 0)
                     ergebnis.FehlerText = string.Format("Die Menge {0} ist ungültig.", position.Menge);
                 else
                 {
@@ -230,7 +234,7 @@ namespace DorlezaService
             if (positionen.Any(p => p.IstGebucht))
                 _NaechsteAuftragsNr++;
             antwort.Positionen = positionen.ToArray();
-            antwort.Result = positionen.All(p => p.IstGebucht);
+            antwort.Result = positionen.All(p => p.FehlerText == null);
             return antwort;
         }
 

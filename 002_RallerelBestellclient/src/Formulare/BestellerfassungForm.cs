@@ -1022,7 +1022,7 @@ namespace Rallerel.Bestellclient.Formulare
 					// InitGrid, so the grid is built on the new set.
 					if (filialAuswahl.ShowDialog() == DialogResult.OK)
 					{
-						ErfassungsControl.KundenAdressen = filialAuswahl.Filialen;
+						KundenAdressen = filialAuswahl.Filialen;
 						BestellungManager.GeneratePositionen(this.KundenAdressen, this.Artikel, PlanerId);
 						ErfassungsControl.InitGrid();
 					}
