@@ -51,7 +51,8 @@ namespace Rallerel.Tests.BestellclientShared
 
                 Assert.Equal("gesendet", dialog.ShowDialogAsync());
             }
-            Assert.Equal(new[] { 50, 100 }, fortschritt);
+            // Ohne Fenster-Thread stellt der BackgroundWorker die Meldungen über den Threadpool zu, die Reihenfolge ist dann offen.
+            Assert.Equal(new[] { 50, 100 }, fortschritt.OrderBy(p => p));
         }
 
         [Fact]
