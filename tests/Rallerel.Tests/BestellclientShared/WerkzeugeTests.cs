@@ -42,6 +42,11 @@ namespace Rallerel.Tests.BestellclientShared
         public void Wartedialog_zeigt_Fortschritt_in_Prozent()
         {
             List<int> fortschritt = new List<int>();
+            // Wie im Programm laufen die Meldungen des Hintergrund-Threads über den Fenster-Thread (andere Tests schalten AutoInstall ab).
+            System.Threading.SynchronizationContext vorher = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            try
+            {
             using (BackgroundWorkerDialog dialog = new BackgroundWorkerDialog())
             {
                 // So meldet das Senden einer Bestellung den Fortschritt je gesendeter Filiale.
@@ -51,8 +56,12 @@ namespace Rallerel.Tests.BestellclientShared
 
                 Assert.Equal("gesendet", dialog.ShowDialogAsync());
             }
-            // Ohne Fenster-Thread stellt der BackgroundWorker die Meldungen über den Threadpool zu, die Reihenfolge ist dann offen.
-            Assert.Equal(new[] { 50, 100 }, fortschritt.OrderBy(p => p));
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(vorher);
+            }
+            Assert.Equal(new[] { 50, 100 }, fortschritt);
         }
 
         [Fact]
