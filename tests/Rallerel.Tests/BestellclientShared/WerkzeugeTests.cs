@@ -42,25 +42,30 @@ namespace Rallerel.Tests.BestellclientShared
         public void Wartedialog_zeigt_Fortschritt_in_Prozent()
         {
             List<int> fortschritt = new List<int>();
-            // Wie im Programm laufen die Meldungen des Hintergrund-Threads über den Fenster-Thread (andere Tests schalten AutoInstall ab).
-            System.Threading.SynchronizationContext vorher = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-            try
+            // Wie im Programm laufen Dialog und Meldungen des Hintergrund-Threads über den Fenster-Thread. Monos
+            // WindowsFormsSynchronizationContext stellt an den Thread zu, der ihn zuerst benutzt hat; daher ein eigener.
+            Rallerel.Tests.Bestellclient.Ui.Run(() =>
             {
-            using (BackgroundWorkerDialog dialog = new BackgroundWorkerDialog())
-            {
-                // So meldet das Senden einer Bestellung den Fortschritt je gesendeter Filiale.
-                dialog.Properties.ProgresBarType = ProgresBarType.Percent;
-                dialog.ProgressChanged += (s, e) => fortschritt.Add(e.ProgressPercentage);
-                dialog.DoWork += (s, e) => { dialog.ReportProgress(50); dialog.ReportProgress(100); e.Result = "gesendet"; };
+                using (System.Windows.Forms.Control fenster = new System.Windows.Forms.Control())
+                using (BackgroundWorkerDialog dialog = new BackgroundWorkerDialog())
+                {
+                    IntPtr handle = fenster.Handle;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new FensterKontext(fenster));
+                    try
+                    {
+                        // So meldet das Senden einer Bestellung den Fortschritt je gesendeter Filiale.
+                        dialog.Properties.ProgresBarType = ProgresBarType.Percent;
+                        dialog.ProgressChanged += (s, e) => fortschritt.Add(e.ProgressPercentage);
+                        dialog.DoWork += (s, e) => { dialog.ReportProgress(50); dialog.ReportProgress(100); e.Result = "gesendet"; };
 
-                Assert.Equal("gesendet", dialog.ShowDialogAsync());
-            }
-            }
-            finally
-            {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(vorher);
-            }
+                        Assert.Equal("gesendet", dialog.ShowDialogAsync());
+                    }
+                    finally
+                    {
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                    }
+                }
+            });
             Assert.Equal(new[] { 50, 100 }, fortschritt);
         }
 
@@ -162,6 +167,14 @@ namespace Rallerel.Tests.BestellclientShared
             Assert.True(geladen.PrintSettingsBestellerfassung.PrintLandscape);
             Assert.Equal("Ort", geladen.FilialSortColumn);
             Assert.True(geladen.BehaviorSettings.ShowAuswahlAssistent);
+        }
+
+        private sealed class FensterKontext : System.Threading.SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control _Fenster;
+            public FensterKontext(System.Windows.Forms.Control fenster) { _Fenster = fenster; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { _Fenster.BeginInvoke(d, state); }
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { _Fenster.Invoke(d, state); }
         }
     }
 }
