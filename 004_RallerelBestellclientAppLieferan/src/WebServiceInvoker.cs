@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 
 namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 {
@@ -10,6 +11,25 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
     /// </summary>
     public static class WebServiceInvoker
     {
+        /// <summary>
+        /// Runs the synchronous remote call without the calling thread's synchronization context.
+        /// Under Mono the WCF channel hands parts of a request back through that context; on the
+        /// forms' thread, which is blocked waiting for the answer, the call then never returns.
+        /// </summary>
+        private static T OhneSynchronisationskontext<T>(Func<T> aufruf)
+        {
+            SynchronizationContext kontext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return aufruf();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(kontext);
+            }
+        }
+
         /// <summary>
         /// Returns default(T) on every failure path: null for reference types, 0 or false for value
         /// types. Callers cannot tell a failed call from a real zero or false result.
@@ -26,7 +46,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
                 // The catch clauses below are ordered from most specific to most general. The
                 // typed FaultException clauses must stay above the final catch (Exception), or the
                 // compiler rejects them as unreachable.
-                return method();
+                return OhneSynchronisationskontext(() => method());
             }
             catch (FaultException<App.LieferantenProvider.Dorleza.Bestellclient.NoDatabaseException> ex)
             {
@@ -117,7 +137,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param);
+                return OhneSynchronisationskontext(() => method(param));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -197,7 +217,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2);
+                return OhneSynchronisationskontext(() => method(param, param2));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -274,7 +294,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3);
+                return OhneSynchronisationskontext(() => method(param, param2, param3));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -348,7 +368,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3, param4);
+                return OhneSynchronisationskontext(() => method(param, param2, param3, param4));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -423,7 +443,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3, param4, param5);
+                return OhneSynchronisationskontext(() => method(param, param2, param3, param4, param5));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {

@@ -628,7 +628,7 @@ namespace Rallerel.Bestellclient.Formulare
 
 		public void SammeltopfDrucken()
 		{
-			artikelBrowserSuche.DxPrintingSystem = Program.MainForm.DxPrintingSystem;
+			artikelBrowserSammeltopf.DxPrintingSystem = Program.MainForm.DxPrintingSystem;
 			Program.MainForm.DxPrintingSystem.PageSettings.PaperKind = PaperKind.A4;
 			artikelBrowserSammeltopf.Print(true);
 		}

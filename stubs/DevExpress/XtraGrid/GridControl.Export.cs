@@ -3,52 +3,31 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Security;
 using System.Text;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 
 namespace DevExpress.XtraGrid
 {
     /// <summary>Exports of the shown columns' captions and cell texts, each in the plainest form of its format.</summary>
     public partial class GridControl
     {
-        /// <summary>Writes an HTML table that Excel opens as a sheet.</summary>
+        /// <summary>Writes an Excel 97-2003 workbook (BIFF8) with one sheet.</summary>
         public void ExportToXls(string filePath)
         {
-            ExportToHtml(filePath);
+            WriteWorkbook(new HSSFWorkbook(), filePath);
         }
 
         /// <summary>Writes an Office Open XML workbook with one sheet.</summary>
         public void ExportToXlsx(string filePath)
         {
-            var sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
-            foreach (string[] line in ExportLines(false))
-            {
-                sheet.Append("<row>");
-                foreach (string cell in line) sheet.Append("<c t=\"inlineStr\"><is><t xml:space=\"preserve\">").Append(Xml(cell)).Append("</t></is></c>");
-                sheet.Append("</row>");
-            }
-            sheet.Append("</sheetData></worksheet>");
-            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
-            const string pkg = "http://schemas.openxmlformats.org/package/2006/relationships";
-            var parts = new Dictionary<string, string>
-            {
-                ["[Content_Types].xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
-                ["_rels/.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"" + pkg + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
-                ["xl/workbook.xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
-                ["xl/_rels/workbook.xml.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"" + pkg + "\"><Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
-                ["xl/worksheets/sheet1.xml"] = sheet.ToString()
-            };
-            using (var file = File.Create(filePath))
-            using (var zip = new ZipArchive(file, ZipArchiveMode.Create))
-                foreach (var part in parts)
-                    using (var writer = new StreamWriter(zip.CreateEntry(part.Key).Open(), new UTF8Encoding(false)))
-                        writer.Write(part.Value);
+            WriteWorkbook(new XSSFWorkbook(), filePath);
         }
 
         /// <summary>Writes an HTML page with one table.</summary>
@@ -84,7 +63,7 @@ namespace DevExpress.XtraGrid
             File.WriteAllText(filePath, text.ToString(), options.Encoding ?? Encoding.UTF8);
         }
 
-        /// <summary>Writes a PDF with one line of text per row, in a fixed-width font, on as many pages as needed.</summary>
+        /// <summary>Writes a PDF with one line of text per row, in a fixed-width font small enough for the longest line, on as many pages as needed.</summary>
         public void ExportToPdf(string filePath)
         {
             List<string[]> lines = ExportLines(false);
@@ -114,9 +93,17 @@ namespace DevExpress.XtraGrid
             return value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
-        private static string Xml(string text)
+        /// <summary>One sheet: the captions in the first row, then a row of cell texts for each grid row.</summary>
+        private void WriteWorkbook(IWorkbook workbook, string filePath)
         {
-            return SecurityElement.Escape(new string(text.Where(ch => ch == '\t' || ch == '\n' || ch == '\r' || ch >= ' ').ToArray()));
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            List<string[]> lines = ExportLines(false);
+            for (int row = 0; row < lines.Count; row++)
+            {
+                IRow cells = sheet.CreateRow(row);
+                for (int i = 0; i < lines[row].Length; i++) cells.CreateCell(i).SetCellValue(lines[row][i]);
+            }
+            using (var file = File.Create(filePath)) workbook.Write(file);
         }
 
         private static string Quote(string cell, string separator)
@@ -135,7 +122,11 @@ namespace DevExpress.XtraGrid
         private static void WritePdf(string filePath, List<string> lines)
         {
             const int linesPerPage = 50;
-            Encoding latin1 = Encoding.GetEncoding(28591);
+            // The bytes of the standard font's WinAnsiEncoding are those of code page 1252 (with the euro sign).
+            Encoding ansi = Encoding.GetEncoding(1252);
+            // Courier is 0.6 of the font size wide; the lines fill at most 780 of the page's 842 points.
+            double size = Math.Min(9, 780 / (0.6 * Math.Max(1, lines.Max(l => (int?)l.Length) ?? 1)));
+            string font = string.Format(CultureInfo.InvariantCulture, "BT /F1 {0:0.##} Tf {1:0.##} TL 30 560 Td\n", size, size * 1.2);
             var pages = new List<List<string>>();
             for (int i = 0; i < Math.Max(1, lines.Count); i += linesPerPage) pages.Add(lines.Skip(i).Take(linesPerPage).ToList());
             var objects = new List<string>
@@ -147,19 +138,19 @@ namespace DevExpress.XtraGrid
             var kids = new List<string>();
             foreach (List<string> page in pages)
             {
-                var content = new StringBuilder("BT /F1 9 Tf 11 TL 30 560 Td\n");
+                var content = new StringBuilder(font);
                 foreach (string line in page)
                     content.Append('(').Append(line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*\n");
                 content.Append("ET");
                 string stream = content.ToString();
-                objects.Add("<< /Length " + latin1.GetByteCount(stream) + " >>\nstream\n" + stream + "\nendstream");
+                objects.Add("<< /Length " + ansi.GetByteCount(stream) + " >>\nstream\n" + stream + "\nendstream");
                 objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 842 595] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
                 kids.Add(objects.Count + " 0 R");
             }
             objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
             using (var output = new MemoryStream())
             {
-                Action<string> write = s => { byte[] bytes = latin1.GetBytes(s); output.Write(bytes, 0, bytes.Length); };
+                Action<string> write = s => { byte[] bytes = ansi.GetBytes(s); output.Write(bytes, 0, bytes.Length); };
                 write("%PDF-1.4\n");
                 var offsets = new List<long>();
                 for (int i = 0; i < objects.Count; i++)
