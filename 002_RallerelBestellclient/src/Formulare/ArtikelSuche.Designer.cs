@@ -166,6 +166,7 @@ namespace Rallerel.Bestellclient.Formulare
 			this.artikelBrowserSammeltopf.PlanerId = 0;
 			this.artikelBrowserSammeltopf.Size = new System.Drawing.Size(831, 194);
 			this.artikelBrowserSammeltopf.TabIndex = 5;
+			this.artikelBrowserSammeltopf.MouseDown += new System.Windows.Forms.MouseEventHandler(this.artikelBrowserSammeltopf_MouseDown);
 			this.artikelBrowserSammeltopf.FocusedArtikelChanged += new System.EventHandler(this.artikelBrowserSammeltopf_FocusedArtikelChanged);
 			// 
 			// panelControl1

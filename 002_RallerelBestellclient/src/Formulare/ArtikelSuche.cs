@@ -590,8 +590,17 @@ namespace Rallerel.Bestellclient.Formulare
 				// The popup opens only where the browser allows a context menu at that point.
 				if (artikelBrowserSuche.CanShowContextMenu(e.Location))
 				{
-					popupMenuSuche.ShowPopup(e.Location);
+					popupMenuSuche.ShowPopup(artikelBrowserSuche.PointToScreen(e.Location));
 				}
+			}
+		}
+
+		private void artikelBrowserSammeltopf_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			// Wie bei der Suche: das Kontextmenü des Sammeltopfs (Drucken, Exportieren, ...) an der Maus.
+			if (e.Button == System.Windows.Forms.MouseButtons.Right && artikelBrowserSammeltopf.CanShowContextMenu(e.Location))
+			{
+				popupMenuSammeltopf.ShowPopup(artikelBrowserSammeltopf.PointToScreen(e.Location));
 			}
 		}
 

@@ -231,9 +231,10 @@ namespace Rallerel.Bestellclient.App.Shared.Formulare
                         grid.ExportToXlsx(f.Path);
                         break;
                     case ExportType.Csv:
-                        // The CSV choice writes tab-separated text in the system's default ANSI
-                        // code page and exports cell values rather than display text.
-                        grid.ExportToText(f.Path, new TextExportOptions("\t", Encoding.Default, TextExportMode.Value));   
+                        // The CSV choice writes tab-separated text in the ANSI code page of the
+                        // current culture (Encoding.Default is that code page only on Windows; Mono
+                        // gives UTF-8 or ASCII there) and exports cell values rather than display text.
+                        grid.ExportToText(f.Path, new TextExportOptions("\t", Encoding.GetEncoding(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage), TextExportMode.Value));   
                         break;
                     case ExportType.Pdf:
                         grid.ExportToPdf(f.Path);  

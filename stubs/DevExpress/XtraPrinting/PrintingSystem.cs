@@ -131,9 +131,14 @@ namespace DevExpress.XtraPrinting
             }
         }
 
-        /// <summary>Shows the print dialog and prints when it is confirmed; the paper chosen there is kept.</summary>
+        /// <summary>Shows the print dialog and prints when it is confirmed; the paper chosen there is kept. Without a printer it says so.</summary>
         public void PrintDlg()
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                MessageBox.Show("Es ist kein Drucker eingerichtet.", "Drucken", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             PrintPageEventHandler printPage;
             using (PrintDocument document = CreateDocument(out printPage))
             using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
@@ -175,14 +180,17 @@ namespace DevExpress.XtraPrinting
             return document;
         }
 
-        /// <summary>Draws the pages on A4 pictures (100 dots per inch) and shows them in a window.</summary>
+        /// <summary>Draws the pages on A4 pictures (100 dots per inch) and shows them in a window that a button or Escape closes.</summary>
         private void ShowPages(PrintDocument document, PrintPageEventHandler printPage)
         {
             Size page = Landscape ? new Size(1169, 827) : new Size(827, 1169);
             var margins = new Rectangle(100, 100, page.Width - 200, page.Height - 200);
             var form = new Form { Text = "Druckvorschau", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent };
             var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
+            var close = new Button { Text = "Schließen", Dock = DockStyle.Top, DialogResult = DialogResult.Cancel };
+            form.CancelButton = close;
             form.Controls.Add(pages);
+            form.Controls.Add(close);
             bool more = true;
             for (int count = 0; more && count < 500; count++)
             {
