@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -232,26 +233,32 @@ namespace DevExpress.XtraPrinting
                 for (int row = 0; row < Math.Min(lines.Count, 200); row++)
                     for (int i = 0; i < columns; i++)
                         widths[i] = Math.Max(widths[i], Math.Min(250f, e.Graphics.MeasureString(lines[row][i], row == 0 ? bold : font).Width + 6));
+                // A table wider than the page is drawn smaller as a whole, text included.
                 float scale = Math.Min(1f, e.MarginBounds.Width / Math.Max(1f, widths.Sum()));
                 float height = font.GetHeight(e.Graphics) + 4;
-                float y = e.MarginBounds.Top;
-                DrawLine(e.Graphics, lines[0], widths, scale, e.MarginBounds.Left, y, height, bold);
+                GraphicsState state = e.Graphics.Save();
+                e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
+                e.Graphics.ScaleTransform(scale, scale);
+                float y = 0;
+                DrawLine(e.Graphics, lines[0], widths, y, height, bold);
                 y += height;
-                while (next < lines.Count && y + height <= e.MarginBounds.Bottom)
+                while (next < lines.Count && y + height <= e.MarginBounds.Height / scale)
                 {
-                    DrawLine(e.Graphics, lines[next++], widths, scale, e.MarginBounds.Left, y, height, font);
+                    DrawLine(e.Graphics, lines[next++], widths, y, height, font);
                     y += height;
                 }
+                e.Graphics.Restore(state);
             }
             e.HasMorePages = next < lines.Count;
             return next;
         }
 
-        private static void DrawLine(Graphics g, string[] line, float[] widths, float scale, float x, float y, float height, Font font)
+        private static void DrawLine(Graphics g, string[] line, float[] widths, float y, float height, Font font)
         {
+            float x = 0;
             for (int i = 0; i < line.Length; i++)
             {
-                var cell = new RectangleF(x, y, widths[i] * scale, height);
+                var cell = new RectangleF(x, y, widths[i], height);
                 g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
                 g.DrawString(line[i], font, Brushes.Black, RectangleF.Inflate(cell, -2, -1), new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
                 x += cell.Width;
