@@ -67,9 +67,10 @@ namespace DevExpress.XtraEditors
             LayoutButtons();
         }
 
-        protected override void OnResize(EventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            // Also after the form's scaling, which scales the buttons once more on their own.
+            base.OnLayout(e);
             LayoutButtons();
         }
 
