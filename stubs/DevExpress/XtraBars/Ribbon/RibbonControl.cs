@@ -1,4 +1,4 @@
-// Stand-in for DevExpress (XtraBars ribbon), which no package registry serves here: the ribbon is a quick access tool strip over a tab control with one tool strip per page.
+// Stand-in for DevExpress (XtraBars ribbon), which no package registry serves here: the ribbon is a tool strip (application button, quick access toolbar, page header links) over a tab control with one tool strip per page.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -79,6 +79,8 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly List<RibbonPage> pages = new List<RibbonPage>();
         private readonly RibbonQuickAccessToolbar toolbar = new RibbonQuickAccessToolbar();
         private readonly ToolStrip toolStrip = new ToolStrip();
+        private readonly ToolStrip belowStrip = new ToolStrip();
+        private readonly List<ToolStripItem> toolbarViews = new List<ToolStripItem>();
         private readonly TabControl tabs = new TabControl();
         private RibbonQuickAccessToolbarLocation toolbarLocation;
         private RibbonPage selectedPage;
@@ -91,8 +93,20 @@ namespace DevExpress.XtraBars.Ribbon
             Height = 120;
             tabs.Dock = DockStyle.Fill;
             toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+            belowStrip.GripStyle = ToolStripGripStyle.Hidden;
+            belowStrip.Dock = DockStyle.Bottom;
+            belowStrip.Visible = false;
             Controls.Add(tabs);
             Controls.Add(toolStrip);
+            Controls.Add(belowStrip);
+            ToolStripMenuItem showBelow = new ToolStripMenuItem("Symbolleiste für den Schnellzugriff unterhalb anzeigen");
+            showBelow.Click += delegate
+            {
+                ToolbarLocation = toolbarLocation == RibbonQuickAccessToolbarLocation.Below ? RibbonQuickAccessToolbarLocation.Above : RibbonQuickAccessToolbarLocation.Below;
+            };
+            toolStrip.ContextMenuStrip = belowStrip.ContextMenuStrip = new ContextMenuStrip();
+            toolStrip.ContextMenuStrip.Items.Add(showBelow);
+            toolStrip.ContextMenuStrip.Opening += delegate { showBelow.Checked = toolbarLocation == RibbonQuickAccessToolbarLocation.Below; };
             tabs.SelectedIndexChanged += delegate
             {
                 foreach (RibbonPage page in pages)
@@ -160,7 +174,7 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 toolbarLocation = value;
-                toolStrip.Dock = value == RibbonQuickAccessToolbarLocation.Below ? DockStyle.Bottom : DockStyle.Top;
+                PlaceToolbar();
             }
         }
 
@@ -187,22 +201,26 @@ namespace DevExpress.XtraBars.Ribbon
             PopupMenu menu = ApplicationButtonDropDownControl as PopupMenu;
             if (menu != null)
             {
-                ToolStripButton appButton = new ToolStripButton(ApplicationIcon == null ? "Menü" : null, ApplicationIcon);
+                ToolStripButton appButton = new ToolStripButton("Menü", ApplicationIcon);
                 appButton.Click += delegate
                 {
                     menu.ShowPopup(toolStrip.PointToScreen(new Point(appButton.Bounds.Left, appButton.Bounds.Bottom)));
                 };
-                toolStrip.Items.Add(appButton);
+                toolStrip.Items.Add(SmallView(appButton));
             }
-            BarItemLinkCollection.Fill(toolStrip.Items, toolbar.ItemLinks, false);
-            foreach (LinkPersistInfo link in pageHeaderItemLinks)
+            foreach (LinkPersistInfo link in toolbar.ItemLinks)
             {
-                ToolStripItem item = link.Item.CreateView(false);
+                if (link.BeginGroup && toolbarViews.Count > 0) toolbarViews.Add(new ToolStripSeparator());
+                toolbarViews.Add(SmallView(link.Item.CreateView(false)));
+            }
+            PlaceToolbar();
+            // Right-aligned items are laid out from the right, so the last link is added first.
+            for (int i = pageHeaderItemLinks.Count - 1; i >= 0; i--)
+            {
+                ToolStripItem item = SmallView(pageHeaderItemLinks[i].Item.CreateView(false));
                 item.Alignment = ToolStripItemAlignment.Right;
                 toolStrip.Items.Add(item);
             }
-            foreach (ToolStripItem item in toolStrip.Items)
-                if (item.Image != null) item.DisplayStyle = ToolStripItemDisplayStyle.Image;
             foreach (RibbonPage page in pages)
             {
                 page.TabPage = new TabPage(page.Text);
@@ -222,6 +240,28 @@ namespace DevExpress.XtraBars.Ribbon
                 tabs.TabPages.Add(page.TabPage);
             }
             SelectedPage = selectedPage;
+        }
+
+        /// <summary>Shows the tool strip item as a small button with its text.</summary>
+        private static ToolStripItem SmallView(ToolStripItem view)
+        {
+            view.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            return view;
+        }
+
+        /// <summary>Puts the toolbar's items after the application button, or into the strip below the pages.</summary>
+        private void PlaceToolbar()
+        {
+            if (!built) return;
+            bool below = toolbarLocation == RibbonQuickAccessToolbarLocation.Below || toolbarLocation == RibbonQuickAccessToolbarLocation.Hidden;
+            int index = ApplicationButtonDropDownControl is PopupMenu ? 1 : 0;
+            foreach (ToolStripItem view in toolbarViews)
+            {
+                if (view.Owner != null) view.Owner.Items.Remove(view);
+                if (below) belowStrip.Items.Add(view);
+                else toolStrip.Items.Insert(index++, view);
+            }
+            belowStrip.Visible = toolbarLocation == RibbonQuickAccessToolbarLocation.Below;
         }
     }
 
