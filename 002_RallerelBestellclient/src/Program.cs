@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza;
@@ -27,6 +28,15 @@ namespace Rallerel.Bestellclient
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // Wie unter Windows zeigt ein nicht behandelter Fehler eines Fensters den Fehlerdialog (Mono beendet sonst das Programm).
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+            {
+                using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+                {
+                    if (dialog.ShowDialog() == DialogResult.Abort) Application.Exit();
+                }
+            };
 
             Starten();
             Application.Run(MainForm);

@@ -330,7 +330,17 @@ namespace DevExpress.XtraBars.Ribbon
             if (pane == null) return;
             menu.Items.Add(new ToolStripSeparator());
             pane.Visible = true;
-            menu.Items.Add(new ToolStripControlHost(pane));
+            menu.Items.Add(new PaneHost(pane));
+        }
+
+        /// <summary>Hosts a pane in a menu at the pane's own size; Mono lays out a menu item at its preferred size, which is otherwise one text line.</summary>
+        private class PaneHost : ToolStripControlHost
+        {
+            private readonly Size size;
+
+            public PaneHost(Control pane) : base(pane) { size = pane.Size; }
+
+            public override Size GetPreferredSize(Size constrainingSize) { return size; }
         }
     }
 }
