@@ -1,4 +1,5 @@
 // Stand-in for DevExpress (XtraBars ribbon form), which no package registry serves here: a Windows Forms form that holds a ribbon.
+using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -25,7 +26,9 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (item.ItemShortcut != null && item.ItemShortcut.Key == keyData && item.Enabled)
                     {
-                        item.PerformClick();
+                        // An error of the click goes to Application.ThreadException, as one of a mouse click does; Mono would end the program from here.
+                        try { item.PerformClick(); }
+                        catch (Exception ex) { Application.OnThreadException(ex); }
                         return true;
                     }
                 }
