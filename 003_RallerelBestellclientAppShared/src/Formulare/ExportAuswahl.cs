@@ -250,16 +250,8 @@ namespace Rallerel.Bestellclient.App.Shared.Formulare
                 {
                     var p = new System.Diagnostics.Process();
                     p.StartInfo.FileName = f.Path;
-                    try
-                    {
-                        p.Start();
-                    }
-                    catch (System.ComponentModel.Win32Exception)
-                    {
-                        // Kein Programm für diesen Dateityp: die Datei ist geschrieben, sie wird nur nicht geöffnet.
-                        WindowsApi.TorreviaMessageBox.Show("Die Exportdatei wurde gespeichert, kann aber nicht geöffnet werden, weil kein Programm für diesen Dateityp eingerichtet ist:\n" + f.Path, "Export");
-                    }
-
+                    p.Start();
+                    
                 }
             }
         }
