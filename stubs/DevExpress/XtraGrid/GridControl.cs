@@ -343,7 +343,25 @@ namespace DevExpress.XtraGrid
             if (grid.CurrentCell == null && view.RowCount > 0) ShowFocus(0, view.FocusedColumn);
             DataGridViewCell cell = grid.CurrentCell;
             int row = cell != null ? cell.RowIndex : (view.RowCount > 0 ? 0 : InvalidRowHandle);
-            view.SetFocus(row, cell != null ? ColumnAt(cell.ColumnIndex) : view.FocusedColumn);
+            GridColumn column = cell != null ? ColumnAt(cell.ColumnIndex) : view.FocusedColumn;
+            if (column != null && !column.OptionsColumn.AllowFocus)
+            {
+                // A column without AllowFocus never takes the focus: it stays in the focused column, or goes to the first one that allows it.
+                GridColumn focusable = view.FocusedColumn != null && view.FocusedColumn.OptionsColumn.AllowFocus && view.VisibleColumns.Contains(view.FocusedColumn)
+                    ? view.FocusedColumn : view.VisibleColumns.FirstOrDefault(c => c.OptionsColumn.AllowFocus);
+                if (focusable != null)
+                {
+                    column = focusable;
+                    bool clicked = MouseButtons != MouseButtons.None;
+                    if (IsHandleCreated) BeginInvoke((Action)(() =>
+                    {
+                        if (view.FocusedColumn != focusable) return;
+                        ShowFocus(view.FocusedRowHandle, focusable);
+                        if (clicked) grid.Focus();
+                    }));
+                }
+            }
+            view.SetFocus(row, column);
         }
 
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
