@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 
 namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 {
@@ -26,7 +27,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
                 // The catch clauses below are ordered from most specific to most general. The
                 // typed FaultException clauses must stay above the final catch (Exception), or the
                 // compiler rejects them as unreachable.
-                return method();
+                return WithoutSynchronizationContext(() => method());
             }
             catch (FaultException<App.LieferantenProvider.Dorleza.Bestellclient.NoDatabaseException> ex)
             {
@@ -117,7 +118,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param);
+                return WithoutSynchronizationContext(() => method(param));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -197,7 +198,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2);
+                return WithoutSynchronizationContext(() => method(param, param2));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -274,7 +275,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3);
+                return WithoutSynchronizationContext(() => method(param, param2, param3));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -348,7 +349,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3, param4);
+                return WithoutSynchronizationContext(() => method(param, param2, param3, param4));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -423,7 +424,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 
             try
             {
-                return method(param, param2, param3, param4, param5);
+                return WithoutSynchronizationContext(() => method(param, param2, param3, param4, param5));
             }
             catch (FaultException<Bestellclient.NoDatabaseException> ex)
             {
@@ -487,6 +488,26 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
                 // the faulted channel.
                 DorlezaWebService.WebserviceClient = null;
                 return default(T);
+            }
+        }
+
+        /// <summary>
+        /// Runs a remote call with no SynchronizationContext and puts the caller's back afterwards.
+        /// Under Mono, a call made on the window thread can otherwise wait for a continuation that
+        /// the HTTP stack posts back to that same, now blocked, thread, and hang until the send
+        /// timeout.
+        /// </summary>
+        private static T WithoutSynchronizationContext<T>(RemoteAktion<T> call)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
