@@ -125,7 +125,11 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (editValue == null || editValue is DBNull) return NullText ?? string.Empty;
             if (Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Mask.EditMask))
+            {
+                // The numeric mask "P" shows the value itself as a percentage (5 as 5 %); only "p" reads it as a fraction.
+                if (Mask.EditMask[0] == 'P' && !(editValue is string)) editValue = Convert.ToDecimal(editValue) / 100;
                 return new FormatInfo { FormatType = FormatType.Numeric, FormatString = Mask.EditMask }.GetDisplayText(editValue);
+            }
             return DisplayFormat.GetDisplayText(editValue);
         }
 
