@@ -227,6 +227,8 @@ namespace DevExpress.XtraBars.Ribbon
                 ToolStrip strip = new ToolStrip();
                 strip.Dock = DockStyle.Fill;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
+                // Items that do not fit in one row wrap into the next instead of hiding in an overflow menu.
+                strip.LayoutStyle = ToolStripLayoutStyle.Flow;
                 foreach (RibbonPageGroup group in page.Groups)
                 {
                     if (!group.Visible) continue;
