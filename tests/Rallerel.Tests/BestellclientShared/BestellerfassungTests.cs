@@ -92,13 +92,7 @@ namespace Rallerel.Tests.BestellclientShared
         {
             SpreadSheetData data = Erfassung();
             data.SetBestellmenge(100, 1, 11, 6);
-            SpreadSheetBestellerfassung erfassung = new SpreadSheetBestellerfassung();
-            erfassung.SetBestellmenge += delegate { };
-            erfassung.InitGrid(data);
-            GridView view = (GridView)typeof(SpreadSheetBestellerfassung)
-                .GetField("gridViewSpread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(erfassung);
-            view.FocusedRowHandle = 0;
-            view.FocusedColumn = view.Columns[0];
+            SpreadSheetBestellerfassung erfassung = Raster(data, 0);
 
             erfassung.AssignHorizontal();
             Assert.Equal(6, data.GetBestellmenge(100, 2, 11));
@@ -116,17 +110,24 @@ namespace Rallerel.Tests.BestellclientShared
             data.FilialListe = new List<IKundendaten> { f1, f2 };
             data.GeneratePositionen(data.FilialListe, new List<IArtikel> { a1, a2, Artikel(13, "Film C", 1m) }, 0);
             data.SetBestellmenge(100, 1, 13, 6);
+            SpreadSheetBestellerfassung erfassung = Raster(data, 2);
+
+            erfassung.AssignVertikal();
+
+            Assert.Equal(6, data.GetBestellmenge(100, 2, 13));
+        }
+
+        /// <summary>Das Raster der Bestellerfassung über den Daten, der Fokus in der ersten Zeile und der gegebenen Spalte.</summary>
+        private static SpreadSheetBestellerfassung Raster(SpreadSheetData data, int spalte)
+        {
             SpreadSheetBestellerfassung erfassung = new SpreadSheetBestellerfassung();
             erfassung.SetBestellmenge += delegate { };
             erfassung.InitGrid(data);
             GridView view = (GridView)typeof(SpreadSheetBestellerfassung)
                 .GetField("gridViewSpread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(erfassung);
             view.FocusedRowHandle = 0;
-            view.FocusedColumn = view.Columns[2];
-
-            erfassung.AssignVertikal();
-
-            Assert.Equal(6, data.GetBestellmenge(100, 2, 13));
+            view.FocusedColumn = view.Columns[spalte];
+            return erfassung;
         }
 
         [Fact]
