@@ -540,7 +540,7 @@ namespace Rallerel.ErrorSys
                 }
                 formatted.Append(Environment.NewLine);
                 formatted.Append(" - ");
-                formatted.Append(TorreviaExceptionManager.GetApplicationPath() + strLogFileName);
+                formatted.Append(TorreviaExceptionManager.strLogFullPath);
                 formatted.Append(Environment.NewLine);
             }
             formatted.Append(Environment.NewLine);

@@ -256,7 +256,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Scripting
             }
 
             // Remove redundant entries
-            for (int index = resources.Count - 1; index >= 0; index--)
+            for (int index = resources.Count - 1; index >= 0; index = Math.Min(index, resources.Count) - 1)
 			{
 				// This pass removes duplicates from the input list; the returned refs list is not
 				// deduplicated and keeps repeats.

@@ -127,5 +127,31 @@ namespace Rallerel.Tests.Kernel
             Assert.True(pm.CheckTerminalPermission(rabatt.RightId, env.ActiveTerminal.TerminalId).Allow);
             Assert.True(pm.CheckPermission(rabatt.RightId).Deny);
         }
+
+        [Fact]
+        public void BranchRightsAreStoredAndDroppedForTheirOwnBranch()
+        {
+            var env = Environment(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid());
+            Guid active = env.ActiveBranch.BranchId, other = Guid.NewGuid();
+            DalHerkulesSys.WriteFiliale(other, "Filiale 2");
+            IPermissionManager pm = K.Instance.PermissionManager;
+            var category = new RightsCategory(Guid.NewGuid(), "Test");
+            pm.RegisterRightCategory(category);
+            var storno = new Right(Guid.NewGuid(), "Storno", "", category.CategoryId);
+            var rabatt = new Right(Guid.NewGuid(), "Rabatt", "", category.CategoryId);
+            foreach (var r in new[] { storno, rabatt })
+                pm.RegisterRight(r, new PermissionSet(r, false, false), Guid.Empty);
+            pm.SetPermissionValues(storno.RightId, active, PermissionObjectType.GlobalPermission, new PermissionSet(storno, true, false));
+            pm.SetPermissionValues(storno.RightId, other, PermissionObjectType.GlobalPermission, new PermissionSet(storno, false, true));
+            pm.LoadDataValues();
+
+            // A right granted after loading is stored, though the active branch had no row for it.
+            pm.SetPermissionValues(rabatt.RightId, active, PermissionObjectType.GlobalPermission, new PermissionSet(rabatt, true, false));
+            Assert.True(DalHerkulesSys.GetFilialRecht(rabatt.RightId, Programm, active).IstErlaubt);
+            // Setting another branch's right back to its default drops that branch's row only.
+            pm.SetPermissionValues(storno.RightId, other, PermissionObjectType.GlobalPermission, new PermissionSet(storno, false, false));
+            Assert.Null(DalHerkulesSys.GetFilialRecht(storno.RightId, Programm, other));
+            Assert.True(DalHerkulesSys.GetFilialRecht(storno.RightId, Programm, active).IstErlaubt);
+        }
     }
 }

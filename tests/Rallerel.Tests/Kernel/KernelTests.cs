@@ -55,6 +55,7 @@ namespace Rallerel.Tests.Kernel
 
                 string log = Directory.GetFiles(dir, "*." + Environment.MachineName + ".ErrorSys.log").Single();
                 Assert.Contains("Testfehler 4711", File.ReadAllText(log));
+                Assert.Contains(log, AnsweringDialog.Last.MoreText);
                 string bug = Directory.GetFiles(dir, "*.bug").Single();
                 BugReport report = BugReport.LoadFromXml(bug);
                 Assert.Equal("Testfehler 4711", report.Header.ErrorText);

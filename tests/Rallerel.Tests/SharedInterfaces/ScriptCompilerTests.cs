@@ -21,6 +21,14 @@ namespace Rallerel.Tests.SharedInterfaces
         }
 
         [Fact]
+        public void CompilesAgainAfterEarlierInMemoryScriptsAreLoaded()
+        {
+            ScriptCompiler compiler = new ScriptCompiler();
+            for (int i = 0; i < 4; i++)
+                Assert.NotNull(compiler.CreateAssemblyFromSource("public class Skript" + i + " { }", ScriptingLanguage.CSharp));
+        }
+
+        [Fact]
         public void ReportsCompileErrors()
         {
             ScriptCompiler compiler = new ScriptCompiler();

@@ -654,10 +654,10 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             }
                             else
                             {
-                                // If the branch has no stored row, the registered default instance
-                                // is put into the branch collection. This is the same object, so
-                                // later changes to one change the other.
-                                collection.Collection.Add((PermissionSet)DefaultPermissions[right.RightId]);
+                                // If the branch has no stored row, the branch collection gets its
+                                // own copy of the registered default, which later changes leave as it is.
+                                PermissionSet defaultPermission = (PermissionSet)DefaultPermissions[right.RightId];
+                                collection.Collection.Add(new PermissionSet(right, defaultPermission.Allow, defaultPermission.Deny));
                             }
                         }
 
@@ -931,9 +931,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                     }
                     else
                     {
-                        // The drop uses the active branch id, while the write above uses the
-                        // collection's own object id.
-                        DalHerkulesSys.DropFilialRecht(permissionSet.Right.RightId, Kernel.Instance.Application.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
+                        DalHerkulesSys.DropFilialRecht(permissionSet.Right.RightId, Kernel.Instance.Application.ApplicationId, branchPermissions.CollectionObjectId);
                     }
                 }
             }
