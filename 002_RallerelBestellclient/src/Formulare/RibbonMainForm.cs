@@ -737,9 +737,14 @@ namespace Rallerel.Bestellclient.Formulare {
         private void btnHelp_ItemClick(object sender, ItemClickEventArgs e) {
 
             Process _pr = new Process();
-            // Starting a .chm path with the default UseShellExecute hands the file to the Windows
-            // viewer registered for that type.
+            // Starting a .chm path with the default UseShellExecute hands the file to the viewer
+            // registered for that type. Mono tries to run the file itself and does not fall back to
+            // xdg-open ("Access denied"), so there the file is handed to xdg-open.
             _pr.StartInfo.FileName = DefaultDirectories.ApplicationPath + Path.DirectorySeparatorChar + "BCHelp.chm";
+            if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                _pr.StartInfo.Arguments = "\"" + _pr.StartInfo.FileName + "\"";
+                _pr.StartInfo.FileName = "xdg-open";
+            }
             _pr.Start();
      
         }
