@@ -58,7 +58,8 @@ namespace DevExpress.XtraGrid
             grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.Scroll += (s, e) => footer.Invalidate();
-            grid.MouseDown += (s, e) => { OnMouseDown(e); ForView(v => v.RaiseMouseDown(e)); };
+            // Mono gives no keyboard focus back on a click on its container's active control (after a dialog closed, keys such as the ribbon's F1 went nowhere).
+            grid.MouseDown += (s, e) => { if (!grid.ContainsFocus) grid.Focus(); OnMouseDown(e); ForView(v => v.RaiseMouseDown(e)); };
             grid.MouseUp += OnGridMouseUp;
             grid.MouseMove += (s, e) => { OnMouseMove(e); ForView(v => v.RaiseMouseMove(e)); };
             grid.MouseClick += (s, e) => OnMouseClick(e);
