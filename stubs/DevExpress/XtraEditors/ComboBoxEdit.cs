@@ -100,7 +100,8 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             base.ApplyProperties();
-            var style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            // An image combo box offers only its items, whatever its TextEditStyle.
+            var style = Properties.TextEditStyle == TextEditStyles.Standard && !(this is ImageComboBoxEdit) ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             syncing = true;
             try
             {
