@@ -245,11 +245,17 @@ namespace Rallerel.Bestellclient.App.Shared.Formulare
                 }
 
                 // File.Exists keeps a skipped or failed export from launching anything. Starting
-                // the path opens it with the program the shell associates with the file type.
+                // the path opens it with the program the shell associates with the file type. Mono
+                // tries to run the file itself ("Access denied"), so there it goes to xdg-open.
                 if (f.OpenAfterExport && File.Exists (f.Path))
                 {
                     var p = new System.Diagnostics.Process();
                     p.StartInfo.FileName = f.Path;
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        p.StartInfo.Arguments = "\"" + f.Path + "\"";
+                        p.StartInfo.FileName = "xdg-open";
+                    }
                     p.Start();
                     
                 }
