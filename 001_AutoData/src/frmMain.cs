@@ -544,10 +544,10 @@ select @sSql
                     }
                     strSql = sTemp;
                 }
-                // The whole statement is lower-cased, string literals included. btnExec_Click
-                // depends on this when it matches the leading "select", "update", "insert" or
+                // The statement keeps its original case, string literals included. btnExec_Click
+                // ignores case when it matches the leading "select", "update", "insert" or
                 // "delete".
-                return strSql.ToLower();
+                return strSql;
             }
         }
 
@@ -577,7 +577,7 @@ select @sSql
                     ClearGridDataSource();
                     // The dispatch is by the first word. Select returns one table, data changes
                     // return an affected row count, and anything else is read as a DataSet.
-                    if (strSql.StartsWith("select"))
+                    if (strSql.StartsWith("select", StringComparison.OrdinalIgnoreCase))
                     {
                         DateTime btime = DateTime.Now;
                         DataTable dtTemp = SqlHelper.ExecuteDataTable(SqlHelper.ConnString, CommandType.Text, strSql);
@@ -589,7 +589,7 @@ select @sSql
                         SetAutoColumns();
                         if (dtTemp != null && dtTemp.Rows.Count >= 0) this.moeError.Text = "影响记录: " + dtTemp.Rows.Count + "\t运行时间: " + tms.ToString();
                     }
-                    else if (strSql.StartsWith("update") || strSql.StartsWith("insert") || strSql.StartsWith("delete"))
+                    else if (strSql.StartsWith("update", StringComparison.OrdinalIgnoreCase) || strSql.StartsWith("insert", StringComparison.OrdinalIgnoreCase) || strSql.StartsWith("delete", StringComparison.OrdinalIgnoreCase))
                     {
                         DateTime btime = DateTime.Now;
                         int iContent = SqlHelper.ExecuteNonQuery(SqlHelper.ConnString, CommandType.Text, strSql);
@@ -1063,9 +1063,12 @@ select @sSql
                 }
             }
 
-            // Replace changes every occurrence of that text in the editor, not only the selected
-            // one. Setting Text also raises TextChanged and re-runs highlighting.
-            richTxt.Text = richTxt.Text.Replace(sTemp, newSelectedText);
+            // Only the affected whole lines are replaced. Setting SelectedText also raises
+            // TextChanged and re-runs highlighting.
+            int iSelStart = richTxt.GetFirstCharIndexFromLine(startIndex);
+            int iSelEnd = richTxt.GetFirstCharIndexFromLine(count) + richTxt.Lines[count].Length;
+            richTxt.Select(iSelStart, iSelEnd - iSelStart);
+            richTxt.SelectedText = newSelectedText;
         }
 
         private void richTxtSql_TextChanged(object sender, EventArgs e)

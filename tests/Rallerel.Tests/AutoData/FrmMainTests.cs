@@ -203,7 +203,7 @@ namespace Rallerel.Tests.AutoData
                 Assert.StartsWith("影响记录: 1\t", app.Status);
 
                 app.Exec("-- nur Kaffee\nSELECT name FROM artikel WHERE menge IS NULL");
-                Assert.Equal(new[] { "kaffee" }, app.GridColumn(0));
+                Assert.Equal(new[] { "Kaffee" }, app.GridColumn(0));
 
                 app.Exec("declare @n int\nset @n = 2\nselect @n as n\nselect name from artikel");
                 Assert.Equal(new[] { "2" }, app.GridColumn(0));
@@ -243,6 +243,11 @@ namespace Rallerel.Tests.AutoData
                 editor.Select(0, 0);
                 app.Call("btnUmComment_Click");
                 Assert.Equal("select 1\nselect 2", app.Sql.Replace("\r\n", "\n"));
+                app.Sql = "select 1\nselect 1";
+                editor.Select(0, 0);
+                app.Call("btnComment_Click");
+                Assert.Equal("--select 1\nselect 1", app.Sql.Replace("\r\n", "\n"));
+                app.Sql = "select 1\nselect 2";
 
                 editor.Select(0, 1);
                 Assert.Equal(System.Drawing.Color.Blue, editor.SelectionColor);
