@@ -149,7 +149,7 @@ namespace Rallerel.Bestellclient.Formulare
 
 		private void overlayBackgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			if (e.Result is ArtikelSuchResult)
+			if (e.Error == null && !e.Cancelled && e.Result is ArtikelSuchResult)
 			{
 				ArtikelSuchResult er = e.Result as ArtikelSuchResult;
 				// When the limit is hit, the grid is cleared instead of showing a partial list.
