@@ -29,6 +29,9 @@ namespace Rallerel.Bestellclient.Formulare
 
         private bool _OffeneBestellungen = true;
         private int _CurrentStartIndex = 0;
+        private int _SuchGeneration = 0;
+        private int _LoaderGeneration = 0;
+        private bool _LoaderRestart = false;
 
         public BestellungenSuchForm()
         {
@@ -194,6 +197,8 @@ namespace Rallerel.Bestellclient.Formulare
             // Kept so the background loader fetches the following pages with the same provider and
             // search term.
             SuchProviderArguments = new ProviderArguments(provider, e.SearchValues);
+            _SuchGeneration++;
+            _LoaderRestart = false;
             overlayBackgroundWorker1.RunWorkerAsync(SuchProviderArguments);
         }
 
@@ -225,7 +230,7 @@ namespace Rallerel.Bestellclient.Formulare
 
         void overlayBackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Result != null && e.Result is PagedResult<IOrderState> )
+            if (e.Error == null && e.Result != null && e.Result is PagedResult<IOrderState> )
             {
                 //Datasource neu setzen
                 bestellungenBrowser1.Datasource = e.Result as PagedResult<IOrderState>;
@@ -285,6 +290,14 @@ namespace Rallerel.Bestellclient.Formulare
         {
             if (bestellungenBrowser1.Datasource != null && SuchProviderArguments != null)
             {
+                if (asyncBackgroundLoader.IsBusy)
+                {
+                    // The running page belongs to an earlier search; the loader is started again
+                    // from its completed handler.
+                    _LoaderRestart = true;
+                    return;
+                }
+                _LoaderGeneration = _SuchGeneration;
                 // The first page always starts at 0, so the number of records already loaded is
                 // the start index of the next page.
                 CurrentStartIndex = bestellungenBrowser1.Datasource.DataRecords.Count;
@@ -299,9 +312,20 @@ namespace Rallerel.Bestellclient.Formulare
 
         void asyncBackgroundLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_LoaderGeneration != _SuchGeneration)
+            {
+                // Page of an earlier search, it is not added to the current list.
+                asyncDataLoader1.Visible = false;
+                if (_LoaderRestart)
+                {
+                    _LoaderRestart = false;
+                    StartBackgroundAsyncLoader();
+                }
+                return;
+            }
             if (!e.Cancelled)
             {
-                if (e.Result != null && e.Result is PagedResult<IOrderState>)
+                if (e.Error == null && e.Result != null && e.Result is PagedResult<IOrderState>)
                 {
                     PagedResult<IOrderState> result = e.Result as PagedResult<IOrderState>;
                     // Progress shows how many records are loaded out of the total reported by the
