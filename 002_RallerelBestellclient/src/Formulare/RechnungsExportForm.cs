@@ -185,7 +185,8 @@ namespace Rallerel.Bestellclient.Formulare
         {
             // If the result is missing or of another type, the lists stay cleared from the start
             // of the search.
-            if (e.Result != null
+            if (e.Error == null
+                && e.Result != null
                 && e.Result is PagedResult<Rechnung>)
             {
                 var result = e.Result as PagedResult<Rechnung>;
