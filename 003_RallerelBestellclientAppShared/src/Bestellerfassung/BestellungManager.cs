@@ -281,8 +281,8 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
             sfd.Filter = "Bestellungen | *.xodr";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                // Errors while deleting or writing are caught and not passed on, so the caller
-                // gets no sign of a failed save.
+                // Errors while deleting or writing are caught and shown to the user, but not
+                // passed on to the caller.
                 try
                 {
                     if (File.Exists(sfd.FileName))
@@ -298,7 +298,7 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    TorreviaMessageBox.Show(ex.Message);
                 }
             }
         }
@@ -364,7 +364,7 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
                         // The supplier's full address list is fetched again for every order.
                         adresse = IKundendatenListHelper.FindAdresse(LieferantenManager.Instance.CurrentLieferant.WebService.Kundendaten.GetKundendaten(), bestellung.KundenId, bestellung.FilialId);
                         // Each customer and branch pair is added to FilialListe only once.
-                        if (IKundendatenListHelper.FindAdresse(returnValue.FilialListe, bestellung.KundenId, bestellung.FilialId) == null)
+                        if (adresse != null && IKundendatenListHelper.FindAdresse(returnValue.FilialListe, bestellung.KundenId, bestellung.FilialId) == null)
                         {
                             returnValue.FilialListe.Add(adresse);
                         }
