@@ -252,6 +252,10 @@ namespace Rallerel.Bestellclient.App.Shared.BestellungenBrowser
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                LieferantenManager.Instance.LieferantChanged -= this.Instance_LieferantChanged;
+            }
             base.Dispose(disposing);
         }
 
