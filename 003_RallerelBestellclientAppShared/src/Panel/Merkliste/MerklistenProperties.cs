@@ -65,12 +65,12 @@ namespace Rallerel.Bestellclient.App.Shared.Panel.Merkliste
 		private Guid _ParentId;
 		public Guid ParentId
 		{
-			// Only an entry with Artikel set returns the stored parent. Any other entry, including
-			// one just deserialized, reports a root: PlanerBezogen when PlanerId > 0, otherwise
+			// Only an article entry (Artikel set or ArtikelId > 0) returns the stored parent. Any
+			// other entry reports a root: PlanerBezogen when PlanerId > 0, otherwise
 			// PlanerLos.
 			get
 			{
-				if(this.Artikel != null)
+				if(this.IsArtikel)
 				{
 					return _ParentId;
 				}
