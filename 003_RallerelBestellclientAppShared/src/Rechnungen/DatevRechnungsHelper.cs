@@ -72,14 +72,15 @@ namespace Rallerel.Bestellclient.App.Shared.Rechnungen
             if (currentRechnungsPositions != null)
             {
                 Rechnung rechnung = Rechnungen.FindByRechnungsNr(currentBelegNr);
-                if (rechnung == null)
+                bool neu = rechnung == null;
+                if (neu)
                 {
                     rechnung = new Rechnung();
                     Rechnungen.Add(rechnung);
                 }
                 rechnung.DatevPositionen.AddRange(currentRechnungsPositions);
                 rechnung.DatevPositionen = rechnung.DatevPositionen;
-                if (currentRechnungsPositions.Count > 0)
+                if (neu && currentRechnungsPositions.Count > 0)
                 {
                     rechnung.FibuNr = currentRechnungsPositions[0].FibuNr;
                     rechnung.Faelligkeit = currentRechnungsPositions[0].Faelligkeit;

@@ -96,6 +96,9 @@ namespace Rallerel.Tests.BestellclientShared
             Assert.Equal("D1", r1.FibuNr);
             Assert.Equal(7, r1.DetailPositionen.Single().ArtikelId);
             Assert.Equal(8, rechnungen.FindByRechnungsNr("R2").DetailPositionen.Single().ArtikelId);
+
+            DatevRechnungsHelper.AddFromDatevRechnungsPositionen(rechnungen, new List<DatevRechnungsPosition> { new DatevRechnungsPosition { Belegnummer = "R2", Betrag = 1, FibuNr = "D9" } });
+            Assert.Equal("D2", rechnungen.FindByRechnungsNr("R2").FibuNr);
         }
 
         [Fact]
