@@ -161,7 +161,7 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
             }
-            WorkerResult = e.Result;
+            WorkerResult = (e.Cancelled || e.Error != null) ? null : e.Result;
             Rallerel.Bestellclient.App.Shared.WindowsApi.TaskBar.SetOverlayImage(null, "");
             this.Close();
         }
