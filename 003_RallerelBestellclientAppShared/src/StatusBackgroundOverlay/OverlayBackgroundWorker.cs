@@ -21,6 +21,7 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
         private StatusOverlay Overlay = null;
         private Control _Control;
         private string SkinName = "Caramel";
+        private bool Starting = false;
 
         #region Konstruktoren
 
@@ -209,18 +210,21 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
         {
             try
             {
-                if (this.bgWorker.IsBusy == false)
+                if (this.bgWorker.IsBusy == false && this.Starting == false)
                 {
+                    this.Starting = true;
                     // Read on the calling thread, because bgWorker_DoWork applies it on a pool
                     // thread.
                     SkinName = UserLookAndFeel.Default.SkinName;
                     this.ShowOverlay();
 					this.bgWorker.RunWorkerAsync(argument);
+                    this.Starting = false;
                 }
             }
             catch(Exception)
             {
                 this.HideOverlay();
+                this.Starting = false;
             }
         }
 
@@ -315,6 +319,7 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
                         Overlay.Disable();
                         Overlay.Parent.Controls.Remove(Overlay);
                         this.Overlay.Dispose();
+                        this.Overlay = null;
                     }
                     Control.SizeChanged -= new EventHandler(Control_SizeChanged);
                     Control.LocationChanged -= new EventHandler(Control_SizeChanged);
@@ -348,7 +353,7 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
         {
             if (Overlay != null)
             {
-                Overlay.RedrawContents();
+                Control_SizeChanged(this, EventArgs.Empty);
             }
             DevExpress.UserSkins.BonusSkins.Register();
             DevExpress.UserSkins.OfficeSkins.Register();
