@@ -377,6 +377,7 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
 
             this.BorderStyle = BorderStyle.FixedSingle;
             this.Appearance.BorderColor = System.Drawing.Color.Black;
+            this.SizeChanged += new System.EventHandler(this.StatusOverlay_SizeChanged);
         }
 
         private Color _ParentBackColor;
