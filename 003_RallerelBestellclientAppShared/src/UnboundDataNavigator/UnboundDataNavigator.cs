@@ -149,7 +149,7 @@ namespace Rallerel.Bestellclient.App.Shared.UnboundDataNavigator
             {
                 // The new start is one page back. Example: StartIndex 20 with limit 10 requests
                 // index 10.
-                DataSource = DataSource.PagingMethod(DataSource.StartIndex - DataSource.PageRecordLimit, DataSource.PageRecordLimit, DataSource.MethodParams);
+                DataSource = DataSource.PagingMethod(Math.Max(0, DataSource.StartIndex - DataSource.PageRecordLimit), DataSource.PageRecordLimit, DataSource.MethodParams);
             }
         }
         //NextRecord Button
