@@ -37,6 +37,7 @@ namespace Rallerel.Bestellclient.App.Shared.Undo
         public void AddUndoAction(string caption, Action<object> undoCommand, Action<object> redoCommand, object tag)
         {
             this.undoStack.Push(new UndoRedoActions(caption, undoCommand, redoCommand, tag));
+            this.redoStack.Clear();
             RaiseCanUndoChanged();
         }
 

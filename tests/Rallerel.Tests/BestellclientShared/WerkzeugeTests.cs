@@ -36,6 +36,10 @@ namespace Rallerel.Tests.BestellclientShared
             Assert.Equal(new[] { "undo 5", "redo 5" }, protokoll);
             Assert.True(handler.CanUndo);
             Assert.Equal(3, meldungen);
+
+            handler.Undo();
+            handler.AddUndoAction("Menge", t => protokoll.Add("undo " + t), t => protokoll.Add("redo " + t), 6);
+            Assert.False(handler.CanRedo);
         }
 
         [Fact]
