@@ -45,7 +45,7 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient {
         {
             get
             {
-                return this.Positionen;
+                return this.Positionen ?? new OrderResponsePosition[0];
             }
         }
 
