@@ -88,12 +88,12 @@ namespace PrileTra
                             for (int j = 0; j < iColCount; j++)
                             {
                                 if (IsDecimal(dt.Rows[i][j].ToString()) == false)
-                                    excelApp.Cells[i + 3, j + 1] = dt.Rows[i][j].ToString();
+                                    wks.Cells[i + 3, j + 1] = dt.Rows[i][j].ToString();
                                 else
-                                    excelApp.Cells[i + 3, j + 1] = "'" + dt.Rows[i][j].ToString();
+                                    wks.Cells[i + 3, j + 1] = "'" + dt.Rows[i][j].ToString();
                             }
                         }
-                        Microsoft.Office.Interop.Excel.Range range = wks.Range[excelApp.Cells[1, 1], excelApp.Cells[2 + iRowCount, iColCount]];
+                        Microsoft.Office.Interop.Excel.Range range = wks.Range[wks.Cells[1, 1], wks.Cells[2 + iRowCount, iColCount]];
                         range.Borders.LineStyle = (int)Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
                         range.BorderAround(Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlBorderWeight.xlThick, Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic, Color.Black.ToArgb());
                         wks.Columns.AutoFit();
@@ -141,8 +141,8 @@ namespace PrileTra
 
                         Microsoft.Office.Interop.Excel.Range headerRange = worksheet.Range[xlApp.Cells[2, 1], xlApp.Cells[2, dt.Columns.Count]];
                         headerRange.Font.Bold = true;
-                        headerRange.Font.Color = Color.Blue;
-                        headerRange.Interior.Color = Color.Gray;
+                        headerRange.Font.Color = ColorTranslator.ToOle(Color.Blue);
+                        headerRange.Interior.Color = ColorTranslator.ToOle(Color.Gray);
                         worksheet.Columns.AutoFit();
                         workbook.Saved = true;
                         workbook.SaveCopyAs(dlg.FileName);
@@ -218,10 +218,10 @@ namespace PrileTra
                         if (ds.Tables.Count >1)
                         {
                             DataTable dtTopInfo = ds.Tables[1];
-                            excelApp.Cells[5, 2] = dtSummary.Rows[0]["ClientName"].ToString();
-                            excelApp.Cells[5, 6] = dtSummary.Rows[0]["ProductName"].ToString();
-                            excelApp.Cells[10+iRowCount, 3] = dtSummary.Rows[0]["TargetID"].ToString();
-                            excelApp.Cells[10 + iRowCount, 9] = dtSummary.Rows[0]["VersionLength"].ToString();
+                            wks.Cells[5, 2] = dtTopInfo.Rows[0]["ClientName"].ToString();
+                            wks.Cells[5, 6] = dtTopInfo.Rows[0]["ProductName"].ToString();
+                            wks.Cells[10+iRowCount, 3] = dtTopInfo.Rows[0]["TargetID"].ToString();
+                            wks.Cells[10 + iRowCount, 9] = dtTopInfo.Rows[0]["VersionLength"].ToString();
 
                         }
 
@@ -230,12 +230,12 @@ namespace PrileTra
                             for (int j = 0; j < iColCount; j++)
                             {
                                 if (IsDecimal(dtSummary.Rows[i][j].ToString()) == false)   
-                                    excelApp.Cells[i + 8, j + 1] = dtSummary.Rows[i][j].ToString();
+                                    wks.Cells[i + 8, j + 1] = dtSummary.Rows[i][j].ToString();
                                 else
-                                    excelApp.Cells[i + 8, j + 1] = "'" + dtSummary.Rows[i][j].ToString();
+                                    wks.Cells[i + 8, j + 1] = "'" + dtSummary.Rows[i][j].ToString();
                             }
                         }
-                        Microsoft.Office.Interop.Excel.Range range = wks.Range[excelApp.Cells[1, 1], excelApp.Cells[2 + iRowCount, iColCount]];
+                        Microsoft.Office.Interop.Excel.Range range = wks.Range[wks.Cells[1, 1], wks.Cells[2 + iRowCount, iColCount]];
                         range.Borders.LineStyle = (int)Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
                         range.BorderAround(Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlBorderWeight.xlThick, Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic, Color.Black.ToArgb());
                         wks.Columns.AutoFit();
