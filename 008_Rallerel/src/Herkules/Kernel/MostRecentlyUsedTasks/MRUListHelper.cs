@@ -129,8 +129,8 @@ namespace Rallerel.Herkules.Kernel.MostRecentlyUsedTasks
             }
             else 
             {
-              // Ascending, so the oldest run comes first. Null entries sort first.
-              iRet=task1.LastRun.CompareTo(task2.LastRun);
+              // Descending, so the most recent run comes first. Null entries sort first.
+              iRet=task2.LastRun.CompareTo(task1.LastRun);
             }
           }
 
