@@ -134,12 +134,18 @@ namespace Rallerel.Herkules.Kernel.Network
         {            
             // Subscriptions are matched by exact MessageType, using the same keys passed to
             // SubscribeToMessageType.
-            if (_subscriptions.ContainsKey(ea.Message.MessageType))
+            Hashtable actions = null;
+            lock (_subscriptions)
             {
-                Hashtable actions = (Hashtable)_subscriptions[ea.Message.MessageType];
-                // The inner table is enumerated directly. A handler that subscribes or
-                // unsubscribes for this message type while being called changes the table during
-                // enumeration, and the Hashtable enumerator then throws.
+                if (_subscriptions.ContainsKey(ea.Message.MessageType))
+                {
+                    actions = (Hashtable)((Hashtable)_subscriptions[ea.Message.MessageType]).Clone();
+                }
+            }
+            if (actions != null)
+            {
+                // A copy of the inner table is enumerated, so a handler may subscribe or
+                // unsubscribe for this message type while being called.
                 foreach (DictionaryEntry d in actions)
                 {
                     Rallerel.Herkules.SharedInterfaces.Network.MessageRecievedEventHandler action = (Rallerel.Herkules.SharedInterfaces.Network.MessageRecievedEventHandler) d.Value;
@@ -203,16 +209,19 @@ namespace Rallerel.Herkules.Kernel.Network
         /// </summary>
         public void UnsubscribeFromMessageType(string messageType, Rallerel.Herkules.SharedInterfaces.Network.MessageRecievedEventHandler methodObject)
         {
-            if (_subscriptions.ContainsKey(messageType))
+            lock (_subscriptions)
             {
-                Hashtable actions = (Hashtable)_subscriptions[messageType];
-                if (actions.ContainsKey(methodObject))
+                if (_subscriptions.ContainsKey(messageType))
                 {
-                    actions.Remove(methodObject);
-                    if (actions.Count == 0)
+                    Hashtable actions = (Hashtable)_subscriptions[messageType];
+                    if (actions.ContainsKey(methodObject))
                     {
-                        _subscriptions.Remove(messageType);
-                    }                    
+                        actions.Remove(methodObject);
+                        if (actions.Count == 0)
+                        {
+                            _subscriptions.Remove(messageType);
+                        }                    
+                    }
                 }
             }
         }
@@ -223,17 +232,20 @@ namespace Rallerel.Herkules.Kernel.Network
         /// </summary>
         public void SubscribeToMessageType(string messageType, Rallerel.Herkules.SharedInterfaces.Network.MessageRecievedEventHandler methodObject)
         {
-            if (!_subscriptions.ContainsKey(messageType))
+            lock (_subscriptions)
             {
-                _subscriptions.Add(messageType, new Hashtable());
-            }
+                if (!_subscriptions.ContainsKey(messageType))
+                {
+                    _subscriptions.Add(messageType, new Hashtable());
+                }
 
-            Hashtable actions = (Hashtable)_subscriptions[messageType];
-            if (!actions.ContainsKey(methodObject))
-            {
-                // The delegate is both key and value, so it can be found for removal and invoked
-                // during dispatch.
-                actions.Add(methodObject, methodObject);
+                Hashtable actions = (Hashtable)_subscriptions[messageType];
+                if (!actions.ContainsKey(methodObject))
+                {
+                    // The delegate is both key and value, so it can be found for removal and invoked
+                    // during dispatch.
+                    actions.Add(methodObject, methodObject);
+                }
             }
         }              
     }
