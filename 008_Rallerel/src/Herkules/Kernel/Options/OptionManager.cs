@@ -359,6 +359,7 @@ namespace Rallerel.Herkules.Kernel.Options
          OptionCategorie categorie = Rallerel.Herkules.SharedInterfaces.Misc.GenericListExtensions.GetById(OptionCategories,categorieId);
          bool createParent = false;
          bool result = false;
+         bool parentStored = false;
          do
          {
             createParent = false;
@@ -374,9 +375,10 @@ namespace Rallerel.Herkules.Kernel.Options
             }
             catch(Exception E)
             {
-               if (categorie.ParentCategorieId != Guid.Empty)
+               if (categorie.ParentCategorieId != Guid.Empty && !parentStored)
                {
                   createParent = StoreOptionCategory(categorie.ParentCategorieId);
+                  parentStored = createParent;
                }
                if (!createParent)
                {
