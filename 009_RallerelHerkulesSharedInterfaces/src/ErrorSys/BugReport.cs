@@ -205,6 +205,7 @@ namespace Rallerel.Herkules.SharedInterfaces.ErrorSys
                 catch (System.Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show("Fehler beim Öffnen der XML-Datei: " + ex.Message, System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return false;
                 }
 
                 if (xWriter != null)
