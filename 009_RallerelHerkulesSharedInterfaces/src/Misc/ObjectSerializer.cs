@@ -20,14 +20,13 @@ namespace Rallerel.Herkules.SharedInterfaces.Misc {
             string ret = null;
             MemoryStream stream = new MemoryStream();
             XmlSerializer serializer = new XmlSerializer(typeof(T));
-            // ASCII output turns characters outside the 7-bit range into question marks, so the
-            // XML string can lose data.
-            XmlTextWriter xmlWriter = new XmlTextWriter(stream,Encoding.ASCII);
+            // UTF-8 output without a byte order mark keeps all characters of the data.
+            XmlTextWriter xmlWriter = new XmlTextWriter(stream,new UTF8Encoding(false));
             serializer.Serialize(xmlWriter,obj);
             // BaseStream is the stream passed in, so this reassignment changes nothing but the
             // reference.
             stream = (MemoryStream)xmlWriter.BaseStream;
-            ret = Encoding.ASCII.GetString(stream.ToArray());
+            ret = Encoding.UTF8.GetString(stream.ToArray());
             return ret;
         }
         /// <summary>
@@ -38,9 +37,8 @@ namespace Rallerel.Herkules.SharedInterfaces.Misc {
         /// <returns>Deserialisiertes Objekt des angegebenen Typs</returns>
         public static T DeSerialize<T>(string xml) {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
-            // The XML is read back as ASCII to match Serialize; non-ASCII text in the input is not
-            // kept.
-            MemoryStream stream = new MemoryStream(Encoding.ASCII.GetBytes(xml));
+            // The XML is read back as UTF-8 to match Serialize.
+            MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(xml));
 
             XmlTextWriter xmlWriter = new XmlTextWriter(stream,Encoding.ASCII);
             try {

@@ -54,6 +54,7 @@ namespace Rallerel.Tests.SharedInterfaces
             Artikel back = ObjectSerializer.DeSerialize<Artikel>(xml);
             Assert.Equal("Buch <A&B>", back.Bezeichnung);
             Assert.Equal(3, back.Menge);
+            Assert.Equal("Bücher", ObjectSerializer.DeSerialize<Artikel>(ObjectSerializer.Serialize<Artikel>(new Artikel { Bezeichnung = "Bücher" })).Bezeichnung);
             Assert.Null(ObjectSerializer.DeSerialize<Artikel>("<kein xml"));
 
             XmlSerializableOptionValue<Artikel> option = new XmlSerializableOptionValue<Artikel>();
