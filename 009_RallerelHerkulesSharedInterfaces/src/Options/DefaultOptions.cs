@@ -22,6 +22,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
 
         public IEnumerator<Option> GetEnumerator()
         {
+            Reset();
             return this;
         }
         public static Option MultimediaSpeicherOrt
@@ -39,6 +40,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Options
         }
         IEnumerator IEnumerable.GetEnumerator()
         {
+            Reset();
             return this;
         }
 
