@@ -531,10 +531,10 @@ select @sSql
             {
                 // Comment lines are removed only when the text spans several lines. A single line
                 // starting with "--" is kept.
-                if (strSql.Contains(Convert.ToChar("\n").ToString()))//表示存在换行符
+                if (strSql.Contains("\n"))//表示存在换行符
                 {
                     string sTemp = string.Empty;
-                    string[] arrSql = strSql.Split(Convert.ToChar("\n"));
+                    string[] arrSql = strSql.Split('\n');
                     for (int i = 0; i < arrSql.Length; i++)
                     {
                         if (arrSql[i].Trim().StartsWith("--"))//如果是注释
@@ -1034,19 +1034,15 @@ select @sSql
         private void AddCommentForRichTxt(RichTextBox richTxt, string sPrefix = "--", bool bComment = true)
         {
             int startIndex = richTxt.GetLineFromCharIndex(richTxt.SelectionStart);
-            int count = richTxt.GetLineFromCharIndex(richTxt.SelectionStart + richTxt.SelectionLength);
+            int endIndex = richTxt.GetLineFromCharIndex(richTxt.SelectionStart + richTxt.SelectionLength);
             string newSelectedText = string.Empty;
-            //只要有一行被选中，就会大于0，str可能才不为空，所以要判断
-            string sTemp = richTxt.SelectedText;
-            // With no selection, the whole current line is the text to replace.
-            if (sTemp == string.Empty) sTemp = richTxt.Lines[startIndex];
 
 
             if (bComment)
             {
-                for (int i = startIndex; i <= count; i++)
+                for (int i = startIndex; i <= endIndex; i++)
                 {
-                    if (i != count)
+                    if (i != endIndex)
                         newSelectedText += sPrefix + richTxt.Lines[i] + "\r\n ";
                     else
                         newSelectedText += sPrefix + richTxt.Lines[i];
@@ -1054,9 +1050,9 @@ select @sSql
             }
             else
             {
-                for (int i = startIndex; i <= count; i++)
+                for (int i = startIndex; i <= endIndex; i++)
                 {
-                    if (i != count)
+                    if (i != endIndex)
                         newSelectedText += richTxt.Lines[i].TrimStart(sPrefix.ToCharArray()) + "\r\n ";
                     else
                         newSelectedText += richTxt.Lines[i].TrimStart(sPrefix.ToCharArray());
@@ -1066,7 +1062,7 @@ select @sSql
             // Only the affected whole lines are replaced. Setting SelectedText also raises
             // TextChanged and re-runs highlighting.
             int iSelStart = richTxt.GetFirstCharIndexFromLine(startIndex);
-            int iSelEnd = richTxt.GetFirstCharIndexFromLine(count) + richTxt.Lines[count].Length;
+            int iSelEnd = richTxt.GetFirstCharIndexFromLine(endIndex) + richTxt.Lines[endIndex].Length;
             richTxt.Select(iSelStart, iSelEnd - iSelStart);
             richTxt.SelectedText = newSelectedText;
         }
