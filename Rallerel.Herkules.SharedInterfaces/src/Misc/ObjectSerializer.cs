@@ -23,9 +23,6 @@ namespace Rallerel.Herkules.SharedInterfaces.Misc {
             // UTF-8 output without a byte order mark keeps all characters of the data.
             XmlTextWriter xmlWriter = new XmlTextWriter(stream,new UTF8Encoding(false));
             serializer.Serialize(xmlWriter,obj);
-            // BaseStream is the stream passed in, so this reassignment changes nothing but the
-            // reference.
-            stream = (MemoryStream)xmlWriter.BaseStream;
             ret = Encoding.UTF8.GetString(stream.ToArray());
             return ret;
         }
@@ -39,8 +36,6 @@ namespace Rallerel.Herkules.SharedInterfaces.Misc {
             XmlSerializer serializer = new XmlSerializer(typeof(T));
             // The XML is read back as UTF-8 to match Serialize.
             MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(xml));
-
-            XmlTextWriter xmlWriter = new XmlTextWriter(stream,Encoding.ASCII);
             try {
                 // Any failure, including malformed XML or a type mismatch, yields default(T)
                 // instead of an exception, so callers cannot tell failure from a null value.
