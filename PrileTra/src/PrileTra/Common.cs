@@ -54,10 +54,10 @@ namespace PrileTra
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     int i;
-                    if (dlg.FileName.ToString().Contains('.'))
+                    if (dlg.FileName.Contains('.'))
                     {
-                        i = dlg.FileName.ToString().Length;
-                        if (i > 3 && dlg.FileName.ToString().Substring(i - 4, 4) != ".xls")
+                        i = dlg.FileName.Length;
+                        if (i > 3 && dlg.FileName.Substring(i - 4, 4) != ".xls")
                         {
                             dlg.FileName = dlg.FileName + ".xls";
                         }
@@ -186,10 +186,10 @@ namespace PrileTra
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     int i;
-                    if (dlg.FileName.ToString().Contains('.'))
+                    if (dlg.FileName.Contains('.'))
                     {
-                        i = dlg.FileName.ToString().Length;
-                        if (i > 3 && dlg.FileName.ToString().Substring(i - 4, 4) != ".xls")
+                        i = dlg.FileName.Length;
+                        if (i > 3 && dlg.FileName.Substring(i - 4, 4) != ".xls")
                         {
                             dlg.FileName = dlg.FileName + ".xls";
                         }
@@ -484,12 +484,12 @@ namespace PrileTra
             dlg.FileName = strFileName;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                if (dlg.FileName.ToString().Contains('.'))
+                if (dlg.FileName.Contains('.'))
                 {
-                    var i = dlg.FileName.ToString().Length;
+                    var i = dlg.FileName.Length;
                     if (i > 3)
                     {
-                        if (dlg.FileName.ToString().Substring((i - 4), 4) != ".xls")
+                        if (dlg.FileName.Substring((i - 4), 4) != ".xls")
                         {
                             dlg.FileName = dlg.FileName + ".xls";
                         }

@@ -214,7 +214,7 @@ namespace Rallerel.ErrorSys
 			objStrBuilder.Append("Application Domain  : ");
 			try
 			{
-				objStrBuilder.Append(System.AppDomain.CurrentDomain.FriendlyName.ToString());
+				objStrBuilder.Append(System.AppDomain.CurrentDomain.FriendlyName);
 			}
 			catch (Exception ex)
 			{
