@@ -792,9 +792,9 @@ namespace Rallerel.Bestellclient.Formulare
 			// users of that object.
 			Program.MainForm.DxPrintingSystem.PageSettings.PaperKind = System.Drawing.Printing.PaperKind.A4;
 			ErfassungsControl = _erfassungsControl;
-			pnlErfassung.Controls.Add((Control)ErfassungsControl);
+			pnlErfassung.Controls.Add(ErfassungsControl);
 
-			System.Windows.Forms.Control control = ((System.Windows.Forms.Control)ErfassungsControl);
+			System.Windows.Forms.Control control = ErfassungsControl;
 			control.Dock = System.Windows.Forms.DockStyle.Fill;
 			control.BringToFront();
 

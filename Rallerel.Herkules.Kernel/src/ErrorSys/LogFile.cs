@@ -446,8 +446,8 @@ namespace Rallerel.ErrorSys
 				// The lookup resolves the local host name through DNS and may block on the
 				// network. Its failures are written into the block, not passed on.
 				System.Net.IPHostEntry objIpHostEntry = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());        
-				System.Net.IPAddress[] objIpAddress = (System.Net.IPAddress[])objIpHostEntry.AddressList;        
-				string[] objAlias = (string[])objIpHostEntry.Aliases;
+				System.Net.IPAddress[] objIpAddress = objIpHostEntry.AddressList;        
+				string[] objAlias = objIpHostEntry.Aliases;
 				objStrBuilder.Append("Host name           : " + objIpHostEntry.HostName);
 				objStrBuilder.Append(System.Environment.NewLine);
 

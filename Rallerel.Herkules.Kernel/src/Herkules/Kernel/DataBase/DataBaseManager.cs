@@ -152,7 +152,7 @@ namespace Rallerel.Herkules.Kernel.DataBase
 
             if (xml.GetElementsByTagName("Configuration").Count > 0)
             {
-                XmlNode config = (XmlNode)xml.GetElementsByTagName("Configuration")[0];
+                XmlNode config = xml.GetElementsByTagName("Configuration")[0];
                 bool IsEncrypted = false;
                 foreach (XmlNode node in config.ChildNodes)
                 {
