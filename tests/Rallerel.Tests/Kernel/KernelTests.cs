@@ -120,7 +120,7 @@ namespace Rallerel.Tests.Kernel
         }
 
         [Fact]
-        public void MruTasksComeByRunCountOrDisplayTextAndUpToMaxCount()
+        public void MruTasksComeByRunCountLastRunOrDisplayTextAndUpToMaxCount()
         {
             IMostRecentlyUsedTaskManager mru = K.Instance.MRUTaskManager;
             Guid group = Guid.NewGuid();
@@ -128,11 +128,15 @@ namespace Rallerel.Tests.Kernel
             var artikel = new FrameworkCommand(Guid.NewGuid(), "Artikel");
             var kunde = new FrameworkCommand(Guid.NewGuid(), "Kunde");
             foreach (var c in new[] { bestellung, artikel, kunde, artikel, kunde, artikel })
+            {
                 mru.TaskExecuted(group, c);
+                Thread.Sleep(2);
+            }
 
             var byCount = mru.GetMRUTasks(group, MRUSTaskortOrder.RunCount);
             Assert.Equal(new[] { "Artikel", "Kunde", "Bestellung" }, byCount.Select(t => t.Task.Displaytext));
             Assert.Equal(new[] { 3, 2, 1 }, byCount.Select(t => t.RunCounter));
+            Assert.Equal(new[] { "Artikel", "Kunde" }, mru.GetMRUTasks(group, 2, MRUSTaskortOrder.LastRun).Select(t => t.Task.Displaytext));
             Assert.Equal(new[] { "Artikel", "Bestellung" }, mru.GetMRUTasks(group, 2, MRUSTaskortOrder.DisplayText).Select(t => t.Task.Displaytext));
             Assert.Empty(mru.GetMRUTasks(Guid.NewGuid(), MRUSTaskortOrder.RunCount));
         }
