@@ -203,8 +203,9 @@ namespace Rallerel.Bestellclient.App.Shared.StatusBackgroundOverlay
         }
 
         /// <summary>
-        /// A call while the worker is busy is ignored. If showing the overlay or starting the
-        /// worker throws, the overlay is removed and the exception is not passed on.
+        /// A call while the worker is busy, or while a start is still showing its overlay, is
+        /// ignored. If showing the overlay or starting the worker throws, the overlay is removed
+        /// and the exception is not passed on.
         /// </summary>
         public void RunWorkerAsync(object argument)
         {

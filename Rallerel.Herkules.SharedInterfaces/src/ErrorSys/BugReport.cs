@@ -191,7 +191,8 @@ namespace Rallerel.Herkules.SharedInterfaces.ErrorSys
 
         /// <summary>
         /// An error while writing is swallowed and turned into a false return. A failure to open
-        /// the file is shown to the user in a message box instead of being thrown.
+        /// the file is shown to the user in a message box instead of being thrown, and false is
+        /// returned.
         /// </summary>
         public bool SaveToXml(string fileName)
         {
