@@ -794,9 +794,8 @@ namespace Rallerel.Bestellclient.Formulare
 			ErfassungsControl = _erfassungsControl;
 			pnlErfassung.Controls.Add(ErfassungsControl);
 
-			System.Windows.Forms.Control control = ErfassungsControl;
-			control.Dock = System.Windows.Forms.DockStyle.Fill;
-			control.BringToFront();
+			ErfassungsControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			ErfassungsControl.BringToFront();
 
 			RegisterErfassungEvents();
 
