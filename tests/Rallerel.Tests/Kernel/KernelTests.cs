@@ -9,11 +9,13 @@ using Rallerel.ErrorSys;
 using Rallerel.Herkules.IErrorSys;
 using Rallerel.Herkules.Kernel;
 using Rallerel.Herkules.Kernel.Network;
+using Rallerel.Herkules.Kernel.Options;
 using Rallerel.Herkules.SharedInterfaces.ErrorSys;
 using Rallerel.Herkules.SharedInterfaces.GUI;
 using Rallerel.Herkules.SharedInterfaces.Kernel;
 using Rallerel.Herkules.SharedInterfaces.MostRecentlyUsedTasks;
 using Rallerel.Herkules.SharedInterfaces.Network;
+using Rallerel.Herkules.SharedInterfaces.Options;
 using Rallerel.Herkules.SharedInterfaces.Permissions;
 using Xunit;
 using K = Rallerel.Herkules.Kernel.Kernel;
@@ -111,11 +113,23 @@ namespace Rallerel.Tests.Kernel
                 net.SendUnicastMessage(IPAddress.Loopback, IPAddress.Loopback, port, message);
                 Assert.True(arrived.WaitOne(5000));
                 Assert.Equal("42", new NetworkMessageHelper(received).ReadBodyEntry("Wert"));
+
+                // An option change goes to the manager's multicast group, and another option manager reloads.
+                net.McastAddress = IPAddress.Parse("239.255.42.42");
+                net.LocalIPAddr = IPAddress.Loopback;
+                net.McastPort = port;
+                net.StartMulticastListener(net.McastAddress, port, IPAddress.Loopback);
+                var other = new OptionManager();
+                var reloaded = new ManualResetEvent(false);
+                other.OnFinishedLoadingDataValues += (sender, ea) => reloaded.Set();
+                K.Instance.OptionManager.SendOptionUpdatedMessage(Guid.NewGuid(), OptionType.GlobalOption, Guid.Empty);
+                Assert.True(reloaded.WaitOne(5000));
             }
             finally
             {
                 net.UnsubscribeFromMessageType("KERNEL_TEST", handler);
                 net.StopUnicasListener(port, IPAddress.Loopback);
+                net.StopMulticastListener(IPAddress.Parse("239.255.42.42"), port, IPAddress.Loopback);
             }
         }
 

@@ -108,6 +108,10 @@ namespace Rallerel.Herkules.Kernel.Options
                helper.AppendBodyEntry("UserId",LinkedId);
                break;
          }
+         // Sent to the multicast group set on the kernel's network manager, where the other
+         // instances listen.
+         Network.NetworkCommunicationsManager network = (Network.NetworkCommunicationsManager)Kernel.Instance.NetworkCommunicationsManager;
+         network.SendMulticastMessage(network.McastAddress,network.LocalIPAddr,network.McastPort,message);
       }
 
       /// <summary>
