@@ -370,9 +370,10 @@ namespace Rallerel.ErrorSys
         {
             // There is one log file per machine and application. The path is rebuilt on every call
             // because LogPath and LogFileName may change between reports.
-            TorreviaExceptionManager.strLogFullPath = GetApplicationPath() + Environment.MachineName + "." + strLogFileName;
             try
             {
+                // A log folder that can't be created throws here and clears the flag below.
+                TorreviaExceptionManager.strLogFullPath = GetApplicationPath() + Environment.MachineName + "." + strLogFileName;
                 // The file opens in append mode, so each report is added after an asterisk
                 // separator line instead of replacing earlier ones.
                 StreamWriter log = new StreamWriter(TorreviaExceptionManager.strLogFullPath, true);

@@ -63,6 +63,11 @@ namespace Rallerel.Tests.Kernel
                 Assert.Equal("Testfehler 4711", report.Header.ErrorText);
                 Assert.Contains(report.Callstack.Cast<BugReportCallStackItem>(), c => c.FunctionName.EndsWith(nameof(ExceptionManagerWritesLogAndBugReportAndReturnsTheDialogsAnswer)));
 
+                // A log folder that can't be created is reported as no log file written.
+                manager.LogPath = Path.Combine(log, "sub");
+                Assert.Equal(DialogResult.Retry, manager.ShowException(thrown));
+                Assert.Contains("es wurde keine Log-Datei erstellt", AnsweringDialog.Last.MoreText);
+
                 // The dialog manager shows the details of the exception it is given.
                 new TorreviaExceptionDialogManager().ShowDialog(new ArgumentException("Zweiter Fehler"));
                 Assert.Contains("Zweiter Fehler", AnsweringDialog.Last.MoreText);
