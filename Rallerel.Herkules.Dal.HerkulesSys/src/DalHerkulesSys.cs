@@ -1353,7 +1353,8 @@ namespace Rallerel.Herkules.Dal.HerkulesSys
         }
 
         private const String EncodingPassword = "<ENCODING_PASSWORD>";
-        private static Hashtable ThreadInstanceList = new Hashtable();
+        // Synchronized, since threads add their own DataContext here concurrently.
+        private static Hashtable ThreadInstanceList = Hashtable.Synchronized(new Hashtable());
 
         #endregion
 
