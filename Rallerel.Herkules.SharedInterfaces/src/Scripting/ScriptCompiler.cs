@@ -191,8 +191,8 @@ namespace Rallerel.Herkules.SharedInterfaces.Scripting
         }
 
         /// <summary>
-        /// Dynamic assemblies throw on Location and are skipped; assemblies without a file give an
-        /// empty string that still ends up in the list.
+        /// Dynamic assemblies throw on Location and are skipped, as are assemblies without a file
+        /// (an empty Location), such as scripts compiled in memory.
         /// </summary>
         private ArrayList GetLoadedAssemblyReferenzes()
         {
@@ -205,7 +205,8 @@ namespace Rallerel.Herkules.SharedInterfaces.Scripting
                 {
                     // The result is a list of file paths, one per loaded assembly that has a
                     // location.
-                    refs.Add(ass.Location);
+                    if (ass.Location != "")
+                        refs.Add(ass.Location);
                 }
                 catch { }
             }

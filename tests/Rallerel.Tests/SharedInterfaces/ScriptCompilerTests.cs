@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.Reflection;
 using Rallerel.Herkules.SharedInterfaces.Scripting;
 using Xunit;
@@ -26,6 +28,10 @@ namespace Rallerel.Tests.SharedInterfaces
             ScriptCompiler compiler = new ScriptCompiler();
             for (int i = 0; i < 4; i++)
                 Assert.NotNull(compiler.CreateAssemblyFromSource("public class Skript" + i + " { }", ScriptingLanguage.CSharp));
+            // The in-memory scripts loaded now give no empty reference.
+            var references = new ArrayList();
+            compiler.CreateAssemblyFromSource("public class SkriptMitListe { }", ScriptingLanguage.CSharp, references);
+            Assert.DoesNotContain("", references.Cast<string>());
         }
 
         [Fact]
