@@ -412,14 +412,14 @@ namespace Rallerel.ErrorSys
         }
 
         /// <summary>
-        /// The parts are not zero-padded, so month 1 day 12 and month 11 day 2 both give "112". Two
-        /// reports within the same second get the same id.
+        /// The parts are zero-padded, so each second has its own id. Two reports within the same
+        /// second get the same id.
         /// </summary>
         private static string GenFileReportName()
         {
-            string strFileName = "{0}{1}{2}-{3}{4}{5}";
+            string strFileName = "{0}{1:00}{2:00}-{3:00}{4:00}{5:00}";
             string finame;
-            finame = string.Format(strFileName, DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), DateTime.Now.Day.ToString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            finame = string.Format(strFileName, DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             return finame;
         }
 
