@@ -825,9 +825,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
         /// <summary>
         /// Writes one category. If writing it fails and the category has a parent, the parent is
-        /// stored first, and when that succeeds the write is tried again. A failure with no parent,
-        /// or a parent that also fails, is logged. The return value is the result of the last
-        /// write, and false when the system database is off.
+        /// stored first, and when that succeeds the write is tried once more. A failure with no
+        /// parent, a parent that also fails, or a failed retry is logged. The return value is the
+        /// result of the last write, and false when the system database is off.
         /// </summary>
         private bool StoreCategory(Guid categoryId)
         {
@@ -837,9 +837,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 bool hasFalseValues = false;
                 bool lastResult = false;
+                bool parentStored = false;
 
                 do
                 {
+                    hasFalseValues = false;
                     try
                     {
                         if (category != null)
@@ -851,10 +853,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
                     {
                         // Category is null here only if the write was not attempted, and then no
                         // exception is thrown. So this line never sees a null category.
-                        if (category.ParentCategoryId != Guid.Empty)
+                        if (category.ParentCategoryId != Guid.Empty && !parentStored)
                         // RecursiveCall
                         {
                             hasFalseValues = StoreCategory(category.ParentCategoryId);
+                            parentStored = hasFalseValues;
                         }
                         if (!hasFalseValues)
                         {
