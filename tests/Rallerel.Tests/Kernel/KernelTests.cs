@@ -173,6 +173,23 @@ namespace Rallerel.Tests.Kernel
             set(PermissionObjectType.UserPermission, user.UserId, false, true);
             set(PermissionObjectType.TerminalPermission, env.ActiveTerminal.TerminalId, true, false);
             Assert.Equal("D", check());
+
+            // Without a user, the layers add to a copy of the registered default, not to the default itself.
+            env.ActiveUser = null;
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, true);
+            Assert.Equal("D", check());
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, false);
+            Assert.Equal("A", check());
+            env.ActiveUser = user;
+
+            // A parent's Deny reaches the group and leaves the group's own entry as it was.
+            set(PermissionObjectType.UserPermission, user.UserId, false, false);
+            var parent = new UserGroup(Guid.NewGuid(), "Filiale");
+            group.ParentUserGroup = parent;
+            set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, true);
+            Assert.Equal("D", check());
+            set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, false);
+            Assert.Equal("A", check());
         }
     }
 }

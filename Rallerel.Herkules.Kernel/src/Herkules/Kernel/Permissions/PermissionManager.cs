@@ -162,10 +162,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
             if (DefaultPermissions.ContainsKey(rightId))
             {
-                // This is the stored default instance, not a copy. The Allow and Deny assignments
-                // further down change the registered default itself, and that change shows in
-                // every later check.
-                result = (PermissionSet)DefaultPermissions[rightId];
+                // A copy, so the layers below do not change the registered default.
+                PermissionSet defaultPermission = (PermissionSet)DefaultPermissions[rightId];
+                result = new PermissionSet(defaultPermission.Right, defaultPermission.Allow, defaultPermission.Deny);
             }
 
             #region User / UserGroups
@@ -327,9 +326,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
                 if (collection.Collection.GetById(rightId) != null)
                 {
-                    // This returns the stored set instance. The parent merge below writes Deny or
-                    // Allow into it, which changes the stored group permission itself.
-                    result = collection.Collection.GetById(rightId);
+                    // A copy, so the parent merge below does not change the stored group entry.
+                    result = new PermissionSet(this[rightId], collection.Collection.GetById(rightId).Allow, collection.Collection.GetById(rightId).Deny);
                 }
             }
 
