@@ -182,14 +182,17 @@ namespace Rallerel.Tests.Kernel
             Assert.Equal("A", check());
             env.ActiveUser = user;
 
-            // A parent's Deny reaches the group and leaves the group's own entry as it was.
+            // A parent's Deny reaches the group, up to the root, and leaves the group's own entry as it was.
             set(PermissionObjectType.UserPermission, user.UserId, false, false);
             var parent = new UserGroup(Guid.NewGuid(), "Filiale");
             group.ParentUserGroup = parent;
+            parent.ParentUserGroup = new UserGroup(Guid.NewGuid(), "Verwaltung");
             set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, true);
             Assert.Equal("D", check());
             set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, false);
             Assert.Equal("A", check());
+            set(PermissionObjectType.UserGroupPermission, parent.ParentUserGroup.UserGroupId, false, true);
+            Assert.Equal("D", check());
         }
     }
 }

@@ -313,9 +313,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
         }
 
         /// <summary>
-        /// Checks a group's own entry and then its parent. The parent is looked up through the Guid
-        /// overload, which does not recurse, so only one ancestor level is merged here, not the
-        /// whole chain.
+        /// Checks a group's own entry and then its parent, which in turn merges its own parent, so
+        /// the whole chain up to the root is merged.
         /// </summary>
         public PermissionSet CheckUserGroupPermission(Guid rightId, UserGroup userGroup)
         {
@@ -333,7 +332,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
             if (userGroup.ParentUserGroup != null)
             {
-                PermissionSet parentPermissions = CheckUserGroupPermission(rightId, userGroup.ParentUserGroup.UserGroupId);
+                PermissionSet parentPermissions = CheckUserGroupPermission(rightId, userGroup.ParentUserGroup);
 
                 // A parent Deny always carries over. A parent Allow carries over only when the
                 // child has not denied.
