@@ -193,6 +193,11 @@ namespace Rallerel.Tests.Kernel
             Assert.Equal("A", check());
             set(PermissionObjectType.UserGroupPermission, parent.ParentUserGroup.UserGroupId, false, true);
             Assert.Equal("D", check());
+
+            // A user without an entry for a right keeps its registered default.
+            var open = new Right(Guid.NewGuid(), "Schublade", "", Guid.Empty);
+            pm.RegisterRight(open, new PermissionSet(open, true, false), Guid.Empty);
+            Assert.True(pm.CheckPermission(open.RightId).Allow);
         }
     }
 }

@@ -170,11 +170,12 @@ namespace Rallerel.Herkules.Kernel.Permissions
             #region User / UserGroups
             if (Kernel.Instance.ApplicationEnvironment.ActiveUser != null)
             {
-                // CheckUserPermission never returns null, so the null test below never fails. A
-                // user who has no entry gets a blank set, which replaces the default.
+                // Only a stored entry of the user replaces the default. A user who has no entry for
+                // the right keeps the registered default.
                 PermissionSet userPermissions = CheckUserPermission(rightId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
 
-                if (userPermissions != null)
+                if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) != null
+                    && UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId).Collection.GetById(rightId) != null)
                 {
                     // A copy, so the layers below do not change the user's stored entry.
                     result = new PermissionSet(this[rightId], userPermissions.Allow, userPermissions.Deny);
