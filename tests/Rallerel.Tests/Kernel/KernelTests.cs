@@ -192,6 +192,31 @@ namespace Rallerel.Tests.Kernel
             set(PermissionObjectType.UserPermission, user.UserId, false, true);
             set(PermissionObjectType.TerminalPermission, env.ActiveTerminal.TerminalId, true, false);
             Assert.Equal("D", check());
+
+            // Without a user, the layers add to a copy of the registered default, not to the default itself.
+            env.ActiveUser = null;
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, true);
+            Assert.Equal("D", check());
+            set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, false);
+            Assert.Equal("A", check());
+            env.ActiveUser = user;
+
+            // A parent's Deny reaches the group, up to the root, and leaves the group's own entry as it was.
+            set(PermissionObjectType.UserPermission, user.UserId, false, false);
+            var parent = new UserGroup(Guid.NewGuid(), "Filiale");
+            group.ParentUserGroup = parent;
+            parent.ParentUserGroup = new UserGroup(Guid.NewGuid(), "Verwaltung");
+            set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, true);
+            Assert.Equal("D", check());
+            set(PermissionObjectType.UserGroupPermission, parent.UserGroupId, false, false);
+            Assert.Equal("A", check());
+            set(PermissionObjectType.UserGroupPermission, parent.ParentUserGroup.UserGroupId, false, true);
+            Assert.Equal("D", check());
+
+            // A user without an entry for a right keeps its registered default.
+            var open = new Right(Guid.NewGuid(), "Schublade", "", Guid.Empty);
+            pm.RegisterRight(open, new PermissionSet(open, true, false), Guid.Empty);
+            Assert.True(pm.CheckPermission(open.RightId).Allow);
         }
     }
 }

@@ -162,20 +162,20 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
             if (DefaultPermissions.ContainsKey(rightId))
             {
-                // This is the stored default instance, not a copy. The Allow and Deny assignments
-                // further down change the registered default itself, and that change shows in
-                // every later check.
-                result = (PermissionSet)DefaultPermissions[rightId];
+                // A copy, so the layers below do not change the registered default.
+                PermissionSet defaultPermission = (PermissionSet)DefaultPermissions[rightId];
+                result = new PermissionSet(defaultPermission.Right, defaultPermission.Allow, defaultPermission.Deny);
             }
 
             #region User / UserGroups
             if (Kernel.Instance.ApplicationEnvironment.ActiveUser != null)
             {
-                // CheckUserPermission never returns null, so the null test below never fails. A
-                // user who has no entry gets a blank set, which replaces the default.
+                // Only a stored entry of the user replaces the default. A user who has no entry for
+                // the right keeps the registered default.
                 PermissionSet userPermissions = CheckUserPermission(rightId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
 
-                if (userPermissions != null)
+                if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) != null
+                    && UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId).Collection.GetById(rightId) != null)
                 {
                     // A copy, so the layers below do not change the user's stored entry.
                     result = new PermissionSet(this[rightId], userPermissions.Allow, userPermissions.Deny);
@@ -314,9 +314,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
         }
 
         /// <summary>
-        /// Checks a group's own entry and then its parent. The parent is looked up through the Guid
-        /// overload, which does not recurse, so only one ancestor level is merged here, not the
-        /// whole chain.
+        /// Checks a group's own entry and then its parent, which in turn merges its own parent, so
+        /// the whole chain up to the root is merged.
         /// </summary>
         public PermissionSet CheckUserGroupPermission(Guid rightId, UserGroup userGroup)
         {
@@ -327,15 +326,14 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
                 if (collection.Collection.GetById(rightId) != null)
                 {
-                    // This returns the stored set instance. The parent merge below writes Deny or
-                    // Allow into it, which changes the stored group permission itself.
-                    result = collection.Collection.GetById(rightId);
+                    // A copy, so the parent merge below does not change the stored group entry.
+                    result = new PermissionSet(this[rightId], collection.Collection.GetById(rightId).Allow, collection.Collection.GetById(rightId).Deny);
                 }
             }
 
             if (userGroup.ParentUserGroup != null)
             {
-                PermissionSet parentPermissions = CheckUserGroupPermission(rightId, userGroup.ParentUserGroup.UserGroupId);
+                PermissionSet parentPermissions = CheckUserGroupPermission(rightId, userGroup.ParentUserGroup);
 
                 // A parent Deny always carries over. A parent Allow carries over only when the
                 // child has not denied.
@@ -825,9 +823,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
         /// <summary>
         /// Writes one category. If writing it fails and the category has a parent, the parent is
-        /// stored first, and when that succeeds the write is tried again. A failure with no parent,
-        /// or a parent that also fails, is logged. The return value is the result of the last
-        /// write, and false when the system database is off.
+        /// stored first, and when that succeeds the write is tried once more. A failure with no
+        /// parent, a parent that also fails, or a failed retry is logged. The return value is the
+        /// result of the last write, and false when the system database is off.
         /// </summary>
         private bool StoreCategory(Guid categoryId)
         {
@@ -837,9 +835,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                 bool hasFalseValues = false;
                 bool lastResult = false;
+                bool parentStored = false;
 
                 do
                 {
+                    hasFalseValues = false;
                     try
                     {
                         if (category != null)
@@ -851,10 +851,11 @@ namespace Rallerel.Herkules.Kernel.Permissions
                     {
                         // Category is null here only if the write was not attempted, and then no
                         // exception is thrown. So this line never sees a null category.
-                        if (category.ParentCategoryId != Guid.Empty)
+                        if (category.ParentCategoryId != Guid.Empty && !parentStored)
                         // RecursiveCall
                         {
                             hasFalseValues = StoreCategory(category.ParentCategoryId);
+                            parentStored = hasFalseValues;
                         }
                         if (!hasFalseValues)
                         {
