@@ -10,6 +10,7 @@ using Rallerel.Herkules.IErrorSys;
 using Rallerel.Herkules.Kernel;
 using Rallerel.Herkules.Kernel.Network;
 using Rallerel.Herkules.Kernel.Options;
+using Rallerel.Herkules.Kernel.Permissions;
 using Rallerel.Herkules.SharedInterfaces.ErrorSys;
 using Rallerel.Herkules.SharedInterfaces.GUI;
 using Rallerel.Herkules.SharedInterfaces.Kernel;
@@ -129,6 +130,13 @@ namespace Rallerel.Tests.Kernel
                 other.OnFinishedLoadingDataValues += (sender, ea) => reloaded.Set();
                 K.Instance.OptionManager.SendOptionUpdatedMessage(Guid.NewGuid(), OptionType.GlobalOption, Guid.Empty);
                 Assert.True(reloaded.WaitOne(5000));
+
+                // So does a permission change for another permission manager.
+                var otherPermissions = new PermissionManager();
+                var permissionsReloaded = new ManualResetEvent(false);
+                otherPermissions.OnFinishedLoadingDataValues += (sender, ea) => permissionsReloaded.Set();
+                ((PermissionManager)K.Instance.PermissionManager).SendPermissionSetUpdatedMessage(Guid.NewGuid(), PermissionObjectType.GlobalPermission, Guid.Empty);
+                Assert.True(permissionsReloaded.WaitOne(5000));
             }
             finally
             {

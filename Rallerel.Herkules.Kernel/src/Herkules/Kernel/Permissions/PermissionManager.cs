@@ -979,9 +979,10 @@ namespace Rallerel.Herkules.Kernel.Permissions
         }
 
         /// <summary>
-        /// Builds the update message with the instance id in the header, so that receivers can skip
-        /// their own messages, and with the right id and the object id in the body. The object id
-        /// goes under a key named for the object type. With the default case no object id is added.
+        /// Sends the update message with the instance id in the header, so that receivers can skip
+        /// their own messages, and with the right id, the object type and the object id in the body.
+        /// The object id goes under a key named for the object type. With the default case no object
+        /// id is added.
         /// </summary>
         public void SendPermissionSetUpdatedMessage(Guid rightId, PermissionObjectType objectType, Guid objectId)
         {
@@ -990,6 +991,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
             NetworkMessageHelper helper = new NetworkMessageHelper(message);
             helper.AppendHeaderEntry("PermissionManagerInstanceId", PermissionManagerInstanceId);
             helper.AppendBodyEntry("RightId", rightId);
+            helper.AppendBodyEntry("PermissionObjectType", objectType);
             switch (objectType)
             {
                 case PermissionObjectType.GlobalPermission:
@@ -1010,6 +1012,10 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 default:
                     break;
             }
+            // Sent to the multicast group set on the kernel's network manager, where the other
+            // instances listen.
+            Network.NetworkCommunicationsManager network = (Network.NetworkCommunicationsManager)Kernel.Instance.NetworkCommunicationsManager;
+            network.SendMulticastMessage(network.McastAddress, network.LocalIPAddr, network.McastPort, message);
         }
 
         #endregion Methods
