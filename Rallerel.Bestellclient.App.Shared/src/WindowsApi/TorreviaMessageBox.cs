@@ -120,7 +120,8 @@ namespace Rallerel.Bestellclient.App.Shared.WindowsApi
                 case MessageBoxButtons.RetryCancel:
                     return TaskDialogStandardButtons.Retry | TaskDialogStandardButtons.Cancel;
                 case MessageBoxButtons.AbortRetryIgnore:
-                    return TaskDialogStandardButtons.Cancel;
+                    // A task dialog has no Abort or Ignore button, so the classic box shows these.
+                    throw new PlatformNotSupportedException();
                 // Button values without a mapping get a single Close button.
                 default:
                     return TaskDialogStandardButtons.Close;
