@@ -237,8 +237,10 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
                     if (position.ArtikelId == artikelId)
                     {
                         artikel = IArtikelListHelper.FindArtikel(ArtikelListe, artikelId);
-                        // Example: 4 units at a purchase price of 2.50 add 10.00.
-                        returnValue += position.Menge * artikel.Einkaufspreis;
+                        // Example: 4 units at a purchase price of 2.50 add 10.00. An article that
+                        // is not in ArtikelListe has no price here and adds nothing.
+                        if (artikel != null)
+                            returnValue += position.Menge * artikel.Einkaufspreis;
                         break;
                     }
                 }
@@ -259,10 +261,12 @@ namespace Rallerel.Bestellclient.App.Shared.Bestellerfassung
                 {
                     foreach (IBestellPosition position in bestellung.Positionen)
                     {
-                        // Every position's article is expected in ArtikelListe, since its purchase
-                        // price is read from there.
+                        // The purchase price is read from ArtikelListe. A position whose article
+                        // is not there, such as one the supplier no longer finds when a saved
+                        // order is loaded, adds nothing.
                         artikel = IArtikelListHelper.FindArtikel(ArtikelListe, position.ArtikelId);
-                        returnValue += position.Menge * artikel.Einkaufspreis;
+                        if (artikel != null)
+                            returnValue += position.Menge * artikel.Einkaufspreis;
                     }
                     break;
                 }

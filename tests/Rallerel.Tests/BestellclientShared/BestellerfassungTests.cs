@@ -52,6 +52,12 @@ namespace Rallerel.Tests.BestellclientShared
             Assert.Equal(new[] { 11, 12 }, geladen.ArtikelListe.Select(a => a.Artikelnummer));
             Assert.Equal(2, geladen.FilialListe.Count);
             Assert.Equal(70m, geladen.GetFilialGesamtsumme(100, 2));
+
+            // An article the supplier no longer finds adds nothing to the sums.
+            lieferant.Artikelstamm.Remove(a2);
+            geladen = BestellungManager.Load(datei);
+            Assert.Equal(0m, geladen.GetFilialGesamtsumme(100, 2));
+            Assert.Equal(0m, geladen.GetArtikelGesamtsumme(12));
         }
 
         [Fact]
