@@ -10,6 +10,7 @@ using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Bestellclient;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Properties;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza.Kundendaten;
 using Rallerel.Bestellclient.App.Shared.Settings;
+using Rallerel.Bestellclient.App.Shared.WindowsApi;
 
 namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
 {
@@ -21,9 +22,10 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
             DynamicServiceBinding _DynamicServiceBinding = new DynamicServiceBinding();
             Binding _DynamicBinding = null;
 
-            if (LieferantDorleza.Instance.WebServiceUrl.Contains("http://"))
+            if (LieferantDorleza.Instance.WebServiceUrl.Contains("http://") || LieferantDorleza.Instance.WebServiceUrl.Contains("https://"))
             {
-                BasicHttpBinding _DynamicBinding1 = new BasicHttpBinding();
+                // A secure address needs transport security, or the binding refuses its scheme.
+                BasicHttpBinding _DynamicBinding1 = new BasicHttpBinding(LieferantDorleza.Instance.WebServiceUrl.Contains("https://") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
                 _DynamicBinding1.MaxBufferPoolSize = 524288;
                 // The received-message limit comes from the current user's behavior settings
                 // rather than a fixed value, so large answers depend on that setting.
@@ -160,7 +162,8 @@ namespace Rallerel.Bestellclient.App.LieferantenProvider.Dorleza
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                // The user is told that the address was not saved.
+                TorreviaMessageBox.Show(ex.Message);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using Rallerel.Bestellclient.App.LieferantenProvider.Dorleza;
@@ -67,6 +68,13 @@ namespace Rallerel.Tests.Dorleza
             Assert.False(WebService.IsLoggedIn);
             Assert.Empty(WebService.Kundendaten.GetKundendaten());
             Assert.Equal(1, _Dialoge.Anzahl);
+
+            // An address that can't be saved is reported.
+            string datei = ProviderSettings.SettingsFilePath;
+            ProviderSettings.SettingsFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Dorleza.provider");
+            new ProviderSettings { ProviderId = _Lieferant.Id, WebServiceAddress = "http://127.0.0.1/" }.Save();
+            ProviderSettings.SettingsFilePath = datei;
+            Assert.Equal(2, _Dialoge.Anzahl);
         }
 
         [Fact]
@@ -173,6 +181,11 @@ namespace Rallerel.Tests.Dorleza
 
             Assert.NotNull(WebService.Artikel.GetArtikelDetails(40001));
             Assert.Equal(0, _Dialoge.Anzahl);
+
+            // A secure address gets a binding with transport security.
+            _Lieferant.WebServiceUrl = "https://127.0.0.1/";
+            var binding = (BasicHttpBinding)DynamicServiceBinding.Generate(ProxyServerEndpoint.Bestellclient).DynamicBinding;
+            Assert.Equal(BasicHttpSecurityMode.Transport, binding.Security.Mode);
         }
     }
 
