@@ -41,7 +41,7 @@ namespace Rallerel.Herkules.SharedInterfaces.Permissions
         PermissionSet CheckUserGroupPermission(Guid rightId, Guid userGroupId);
 
         /// <summary>
-        /// Same check as the id overload, taking the group object itself.
+        /// Checks the group object itself and merges the Deny and Allow of its parent groups up to the root.
         /// </summary>
         PermissionSet CheckUserGroupPermission(Guid rightId, UserGroup userGroup);
 
