@@ -173,9 +173,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 // Only a stored entry of the user replaces the default. A user who has no entry for
                 // the right keeps the registered default.
                 PermissionSet userPermissions = CheckUserPermission(rightId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
+                ObjectPermissionCollection userCollection = UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
 
-                if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) != null
-                    && UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId).Collection.GetById(rightId) != null)
+                if (userCollection != null && userCollection.Collection.GetById(rightId) != null)
                 {
                     // A copy, so the layers below do not change the user's stored entry.
                     result = new PermissionSet(this[rightId], userPermissions.Allow, userPermissions.Deny);
