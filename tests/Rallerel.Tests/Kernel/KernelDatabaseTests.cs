@@ -126,6 +126,14 @@ namespace Rallerel.Tests.Kernel
             Assert.True(pm.CheckPermission(storno.RightId).Allow);
             Assert.True(pm.CheckTerminalPermission(rabatt.RightId, env.ActiveTerminal.TerminalId).Allow);
             Assert.True(pm.CheckPermission(rabatt.RightId).Deny);
+
+            // Without an active computer, terminal or user, a reload still reads the branch's rows.
+            DalHerkulesSys.WriteFilialRecht(rabatt.RightId, Programm, env.ActiveBranch.BranchId, true, false);
+            env.ActiveComputer = null;
+            env.ActiveTerminal = null;
+            env.ActiveUser = null;
+            pm.LoadDataValues();
+            Assert.True(pm.CheckPermission(rabatt.RightId).Allow);
         }
 
         [Fact]

@@ -65,9 +65,10 @@ namespace Rallerel.Herkules.Kernel
         {
             get
             {
-                // The lookup runs only while the id is still Guid.Empty. If no row matches, the
-                // placeholder stays and every later read queries the database again.
-                if (_activeComputer.ComputerId == Guid.Empty &&
+                // The lookup runs only while the id is still Guid.Empty, and not when no computer is
+                // set. If no row matches, the placeholder stays and every later read queries the
+                // database again.
+                if (_activeComputer != null && _activeComputer.ComputerId == Guid.Empty &&
                     Rallerel.Herkules.Dal.HerkulesSys.DalHerkulesSys.UseHerkulesSys)
                 {
                     string computerName = Environment.MachineName;

@@ -641,8 +641,10 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         // Each collection is created on the first right; every right adds its
                         // entry to it. The same holds for computer, terminal, group and user below.
-                        if (BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
+                        // A layer with no active object is skipped, as in CheckPermission.
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveBranch != null && BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
                             BranchPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId));
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveBranch != null)
                         {
                             ObjectPermissionCollection collection = BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
                             FilialRechte filialRecht = DalHerkulesSys.GetFilialRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
@@ -663,8 +665,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Computer
 
-                        if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveComputer != null && ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
                             ComputerPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId));
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveComputer != null)
                         {
                             ObjectPermissionCollection collection = ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
                             ComputerRechte computerRecht = DalHerkulesSys.GetComputerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
@@ -678,8 +681,9 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Terminal
 
-                        if (TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveTerminal != null && TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
                             TerminalPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId));
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveTerminal != null)
                         {
                             ObjectPermissionCollection collection = TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
                             TerminalRechte terminalRecht = DalHerkulesSys.GetTerminalRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
@@ -693,44 +697,47 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region User / UserGroups
 
-                        // Walks each group and its ancestors up to the root. A group shared by
-                        // several chains is loaded once, because of the lookup.
-                        foreach (UserGroup userGroup1 in Kernel.Instance.ApplicationEnvironment.ActiveUser.UserGroups)
+                        if (Kernel.Instance.ApplicationEnvironment.ActiveUser != null)
                         {
-                            // UserGroups recursively
-                            UserGroup userGroup = userGroup1;
-                            do
+                            // Walks each group and its ancestors up to the root. A group shared by
+                            // several chains is loaded once, because of the lookup.
+                            foreach (UserGroup userGroup1 in Kernel.Instance.ApplicationEnvironment.ActiveUser.UserGroups)
                             {
-                                if (UserGroupPermissions.GetById(userGroup.UserGroupId) == null)
-                                    UserGroupPermissions.Add(new ObjectPermissionCollection(userGroup.UserGroupId));
+                                // UserGroups recursively
+                                UserGroup userGroup = userGroup1;
+                                do
                                 {
-                                    ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
-                                    BenutzergruppenRechte benutzergruppenRecht = DalHerkulesSys.GetBenutzergruppenRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, userGroup.UserGroupId);
-                                    if (benutzergruppenRecht != null)
+                                    if (UserGroupPermissions.GetById(userGroup.UserGroupId) == null)
+                                        UserGroupPermissions.Add(new ObjectPermissionCollection(userGroup.UserGroupId));
                                     {
-                                        collection.Collection.Add(new PermissionSet(right, benutzergruppenRecht.IstErlaubt, benutzergruppenRecht.IstVerweigert));
+                                        ObjectPermissionCollection collection = UserGroupPermissions.GetById(userGroup.UserGroupId);
+                                        BenutzergruppenRechte benutzergruppenRecht = DalHerkulesSys.GetBenutzergruppenRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, userGroup.UserGroupId);
+                                        if (benutzergruppenRecht != null)
+                                        {
+                                            collection.Collection.Add(new PermissionSet(right, benutzergruppenRecht.IstErlaubt, benutzergruppenRecht.IstVerweigert));
+                                        }
+                                    }
+
+                                    if (userGroup.ParentUserGroup != null)
+                                    {
+                                        userGroup = userGroup.ParentUserGroup;
+                                    }
+                                    else
+                                    {
+                                        userGroup = null;
                                     }
                                 }
-
-                                if (userGroup.ParentUserGroup != null)
-                                {
-                                    userGroup = userGroup.ParentUserGroup;
-                                }
-                                else
-                                {
-                                    userGroup = null;
-                                }
+                                while (userGroup != null);
                             }
-                            while (userGroup != null);
-                        }
-                        if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) == null)
-                            UserPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId));
-                        {
-                            ObjectPermissionCollection collection = UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
-                            BenutzerRechte benutzerRecht = DalHerkulesSys.GetBenutzerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
-                            if (benutzerRecht != null)
+                            if (UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId) == null)
+                                UserPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId));
                             {
-                                collection.Collection.Add(new PermissionSet(right, benutzerRecht.IstErlaubt, benutzerRecht.IstVerweigert));
+                                ObjectPermissionCollection collection = UserPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
+                                BenutzerRechte benutzerRecht = DalHerkulesSys.GetBenutzerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveUser.UserId);
+                                if (benutzerRecht != null)
+                                {
+                                    collection.Collection.Add(new PermissionSet(right, benutzerRecht.IstErlaubt, benutzerRecht.IstVerweigert));
+                                }
                             }
                         }
 
@@ -963,7 +970,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                                 break;
                             case PermissionObjectType.ComputerPermission:
                                 Guid computerId = new Guid(helper.ReadBodyEntry("ComputerId"));
-                                if (computerId == Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId)
+                                if (Kernel.Instance.ApplicationEnvironment.ActiveComputer != null && computerId == Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId)
                                 {
                                     LoadDataValues();
                                 }
