@@ -185,13 +185,20 @@ namespace Rallerel.Tests.Kernel
             Action<PermissionObjectType, Guid, bool, bool> set = (type, id, allow, deny) =>
                 pm.SetPermissionValues(right.RightId, id, type, new PermissionSet(right, allow, deny), false);
             Func<string> check = () => { var p = pm.CheckPermission(right.RightId); return (p.Allow ? "A" : "") + (p.Deny ? "D" : ""); };
+            PermissionSetChangedEventArgs changed = null;
+            pm.OnPermissionSetChanged += (sender, ea) => changed = ea;
 
             set(PermissionObjectType.GlobalPermission, env.ActiveBranch.BranchId, true, false);
             Assert.Equal("A", check());
             set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, true);
             Assert.Equal("D", check());
             set(PermissionObjectType.ComputerPermission, env.ActiveComputer.ComputerId, false, false);
+            // Each change is reported with the entry as it was and the values set.
+            Assert.Equal(PermissionObjectType.ComputerPermission, changed.PermissionType);
+            Assert.True(changed.OldValue.Deny);
+            Assert.False(changed.NewValue.Deny);
             set(PermissionObjectType.UserPermission, user.UserId, true, false);
+            Assert.Null(changed.OldValue);
             set(PermissionObjectType.UserGroupPermission, group.UserGroupId, false, true);
             Assert.Equal("D", check());
             // The check leaves the stored user entry as it was.

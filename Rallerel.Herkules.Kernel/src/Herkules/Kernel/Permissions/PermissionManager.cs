@@ -427,6 +427,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
             {
                 ObjectPermissionCollection collection;
                 PermissionSet permission;
+                PermissionSet oldValue = null;
 
                 switch (permissionType)
                 {
@@ -437,6 +438,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             if (collection.Collection.GetById(rightId) != null)
                             {
                                 permission = collection.Collection.GetById(rightId);
+                                oldValue = new PermissionSet(permission.Right, permission.Allow, permission.Deny);
                                 permission.Allow = values.Allow;
                                 permission.Deny = values.Deny;
                             }
@@ -461,6 +463,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             if (collection.Collection.GetById(rightId) != null)
                             {
                                 permission = collection.Collection.GetById(rightId);
+                                oldValue = new PermissionSet(permission.Right, permission.Allow, permission.Deny);
                                 permission.Allow = values.Allow;
                                 permission.Deny = values.Deny;
                             }
@@ -485,6 +488,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             if (collection.Collection.GetById(rightId) != null)
                             {
                                 permission = collection.Collection.GetById(rightId);
+                                oldValue = new PermissionSet(permission.Right, permission.Allow, permission.Deny);
                                 permission.Allow = values.Allow;
                                 permission.Deny = values.Deny;
                             }
@@ -509,6 +513,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             if (collection.Collection.GetById(rightId) != null)
                             {
                                 permission = collection.Collection.GetById(rightId);
+                                oldValue = new PermissionSet(permission.Right, permission.Allow, permission.Deny);
                                 permission.Allow = values.Allow;
                                 permission.Deny = values.Deny;
                             }
@@ -533,6 +538,7 @@ namespace Rallerel.Herkules.Kernel.Permissions
                             if (collection.Collection.GetById(rightId) != null)
                             {
                                 permission = collection.Collection.GetById(rightId);
+                                oldValue = new PermissionSet(permission.Right, permission.Allow, permission.Deny);
                                 permission.Allow = values.Allow;
                                 permission.Deny = values.Deny;
                             }
@@ -559,6 +565,8 @@ namespace Rallerel.Herkules.Kernel.Permissions
                 {
                     StoreDataValues();
                 }
+                // Subscribers get the entry as it was before (null for a new entry) and the values set.
+                OnOnPermissionSetChanged(new PermissionSetChangedEventArgs(RegisteredRights.GetById(rightId), oldValue, values, permissionType, permissionObjectId));
             }
         }
 
