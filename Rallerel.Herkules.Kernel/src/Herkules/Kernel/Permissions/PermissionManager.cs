@@ -650,22 +650,24 @@ namespace Rallerel.Herkules.Kernel.Permissions
                         // Each collection is created on the first right; every right adds its
                         // entry to it. The same holds for computer, terminal, group and user below.
                         // A layer with no active object is skipped, as in CheckPermission.
-                        if (Kernel.Instance.ApplicationEnvironment.ActiveBranch != null && BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
-                            BranchPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId));
                         if (Kernel.Instance.ApplicationEnvironment.ActiveBranch != null)
                         {
-                            ObjectPermissionCollection collection = BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
-                            FilialRechte filialRecht = DalHerkulesSys.GetFilialRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
-                            if (filialRecht != null)
+                            if (BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId) == null)
+                                BranchPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId));
                             {
-                                collection.Collection.Add(new PermissionSet(right, filialRecht.IstErlaubt, filialRecht.IstVerweigert));
-                            }
-                            else
-                            {
-                                // If the branch has no stored row, the branch collection gets its
-                                // own copy of the registered default, which later changes leave as it is.
-                                PermissionSet defaultPermission = (PermissionSet)DefaultPermissions[right.RightId];
-                                collection.Collection.Add(new PermissionSet(right, defaultPermission.Allow, defaultPermission.Deny));
+                                ObjectPermissionCollection collection = BranchPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
+                                FilialRechte filialRecht = DalHerkulesSys.GetFilialRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveBranch.BranchId);
+                                if (filialRecht != null)
+                                {
+                                    collection.Collection.Add(new PermissionSet(right, filialRecht.IstErlaubt, filialRecht.IstVerweigert));
+                                }
+                                else
+                                {
+                                    // If the branch has no stored row, the branch collection gets its
+                                    // own copy of the registered default, which later changes leave as it is.
+                                    PermissionSet defaultPermission = (PermissionSet)DefaultPermissions[right.RightId];
+                                    collection.Collection.Add(new PermissionSet(right, defaultPermission.Allow, defaultPermission.Deny));
+                                }
                             }
                         }
 
@@ -673,15 +675,17 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Computer
 
-                        if (Kernel.Instance.ApplicationEnvironment.ActiveComputer != null && ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
-                            ComputerPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId));
                         if (Kernel.Instance.ApplicationEnvironment.ActiveComputer != null)
                         {
-                            ObjectPermissionCollection collection = ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
-                            ComputerRechte computerRecht = DalHerkulesSys.GetComputerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
-                            if (computerRecht != null)
+                            if (ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId) == null)
+                                ComputerPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId));
                             {
-                                collection.Collection.Add(new PermissionSet(right, computerRecht.IstErlaubt, computerRecht.IstVerweigert));
+                                ObjectPermissionCollection collection = ComputerPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
+                                ComputerRechte computerRecht = DalHerkulesSys.GetComputerRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveComputer.ComputerId);
+                                if (computerRecht != null)
+                                {
+                                    collection.Collection.Add(new PermissionSet(right, computerRecht.IstErlaubt, computerRecht.IstVerweigert));
+                                }
                             }
                         }
 
@@ -689,15 +693,17 @@ namespace Rallerel.Herkules.Kernel.Permissions
 
                         #region Terminal
 
-                        if (Kernel.Instance.ApplicationEnvironment.ActiveTerminal != null && TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
-                            TerminalPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId));
                         if (Kernel.Instance.ApplicationEnvironment.ActiveTerminal != null)
                         {
-                            ObjectPermissionCollection collection = TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
-                            TerminalRechte terminalRecht = DalHerkulesSys.GetTerminalRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
-                            if (terminalRecht != null)
+                            if (TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId) == null)
+                                TerminalPermissions.Add(new ObjectPermissionCollection(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId));
                             {
-                                collection.Collection.Add(new PermissionSet(right, terminalRecht.IstErlaubt, terminalRecht.IstVerweigert));
+                                ObjectPermissionCollection collection = TerminalPermissions.GetById(Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
+                                TerminalRechte terminalRecht = DalHerkulesSys.GetTerminalRecht(right.RightId, Kernel.Instance.ApplicationEnvironment.ApplicationId, Kernel.Instance.ApplicationEnvironment.ActiveTerminal.TerminalId);
+                                if (terminalRecht != null)
+                                {
+                                    collection.Collection.Add(new PermissionSet(right, terminalRecht.IstErlaubt, terminalRecht.IstVerweigert));
+                                }
                             }
                         }
 
